@@ -1,0 +1,74 @@
+using System.Text;
+using System.ComponentModel;
+
+namespace Ixrifen.Bnr
+{
+    namespace Module
+    {
+        namespace Cashbox
+        {
+            /// <summary>
+            /// Cashbox summary status: an error code and a storage state on top of the base id and
+            /// operational status.
+            /// </summary>
+            [TypeConverter(typeof(ExpandableObjectConverter))]
+            public class StatusOverview : Module.StatusOverview
+            {
+                private ErrorCode errorCode;
+                private BillStorageStatus billStorageStatus;
+
+                public ErrorCode ErrorCode
+                {
+                    get { return this.errorCode; }
+                }
+
+                public BillStorageStatus BillStorageStatus
+                {
+                    get { return this.billStorageStatus; }
+                }
+            }
+            /// <summary>
+            /// Full cashbox status. Unlike the bundler and loader, it has no item list.
+            /// </summary>
+            [TypeConverter(typeof(ExpandableObjectConverter))]
+            public class Status : Module.Status
+            {
+                private ErrorCode errorCode;
+                private BillStorageStatus billStorageStatus;
+
+                public ErrorCode ErrorCode
+                {
+                    get { return this.errorCode; }
+                }
+
+                public BillStorageStatus BillStorageStatus
+                {
+                    get { return this.billStorageStatus; }
+                }
+
+                /// <summary>
+                /// Uses the same "name (number)" layout as the other modules and ends with three
+                /// line breaks.
+                /// </summary>
+                public override string ToString()
+                {
+                    StringBuilder builder = new StringBuilder();
+                    builder.Append("CashBox Module : \r\n-------------\r\n");
+                    builder.Append("id : ").Append(this.Id);
+                    builder.Append("\r\n");
+                    builder.Append("OperationalStatus : ").Append(this.OperationalStatus).Append(" (").Append((int)this.OperationalStatus).Append(")");
+                    builder.Append("\r\n");
+                    ErrorCode err = (errorCode);
+                    builder.Append("ErrorCode :  ").Append(err).Append(" (").Append((int)err).Append(")");
+                    builder.Append("\r\n");
+                    BillStorageStatus bs = (billStorageStatus);
+                    builder.Append("BillStorageStatus :  ").Append(bs).Append(" (").Append((int)bs).Append(")");
+                    builder.Append("\r\n");
+                    builder.Append("\r\n");
+                    builder.Append("\r\n");
+                    return builder.ToString();
+                }
+            }
+        }
+    }
+}

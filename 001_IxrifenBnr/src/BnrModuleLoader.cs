@@ -1,0 +1,149 @@
+using System.Collections.Generic;
+using System.Text;
+using System.ComponentModel;
+
+namespace Ixrifen.Bnr
+{
+    namespace Module
+    {
+        namespace Loader
+        {
+            /// <summary>
+            /// Loader summary status, which adds transport status, transport section and cash type
+            /// status to the storage fields.
+            /// </summary>
+            [TypeConverter(typeof(ExpandableObjectConverter))]
+            public class StatusOverview : Module.StatusOverview
+            {
+                private ErrorCode errorCode;
+                private FunctionalStatus functionalStatus;
+                private BillStorageStatus billStorageStatus;
+                private BillTransportStatus billTransportStatus;
+                private BillTransportSection billTransportSection;
+                private CashTypeStatus cashTypeStatus;
+
+                public ErrorCode ErrorCode
+                {
+                    get { return this.errorCode; }
+                }
+
+                public FunctionalStatus FunctionalStatus
+                {
+                    get { return this.functionalStatus; }
+                }
+                public BillStorageStatus BillStorageStatus
+                {
+                    get { return this.billStorageStatus; }
+                }
+                public BillTransportStatus BillTransportStatus
+                {
+                    get { return this.billTransportStatus; }
+                }
+                public BillTransportSection BillTransportSection
+                {
+                    get { return this.billTransportSection; }
+                }
+                public CashTypeStatus CashTypeStatus
+                {
+                    get { return this.cashTypeStatus; }
+                }
+            }
+
+            /// <summary>
+            /// Full loader status, including element statuses for each item.
+            /// </summary>
+            [TypeConverter(typeof(ExpandableObjectConverter))]
+            public class Status : Module.Status
+            {
+                private ErrorCode errorCode;
+                private FunctionalStatus functionalStatus;
+                private BillStorageStatus billStorageStatus;
+                private BillTransportStatus billTransportStatus;
+                private BillTransportSection billTransportSection;
+                private CashTypeStatus cashTypeStatus;
+                /// <summary>
+                /// Must be non-null before ToString is called, since the loop below does not check
+                /// it.
+                /// </summary>
+                private List<Ixrifen.Bnr.Module.Element.Status> items;
+
+                public ErrorCode ErrorCode
+                {
+                    get { return this.errorCode; }
+                }
+
+                public FunctionalStatus FunctionalStatus
+                {
+                    get { return this.functionalStatus; }
+                }
+                public BillStorageStatus BillStorageStatus
+                {
+                    get { return this.billStorageStatus; }
+                }
+                public BillTransportStatus BillTransportStatus
+                {
+                    get { return this.billTransportStatus; }
+                }
+                public BillTransportSection BillTransportSection
+                {
+                    get { return this.billTransportSection; }
+                }
+                public CashTypeStatus CashTypeStatus
+                {
+                    get { return this.cashTypeStatus; }
+                }
+
+
+                public List<Ixrifen.Bnr.Module.Element.Status> Items
+                {
+                    get { return items; }
+                }
+
+                /// <summary>
+                /// The field order matches the properties. The CashTypeStatus line differs from the
+                /// others: it has one space after the colon and a trailing space after ")".
+                /// </summary>
+                public override string ToString()
+                {
+                    StringBuilder builder = new StringBuilder();
+                    builder.Append("Loader Module : \r\n-------------\r\n");
+                    builder.Append("id : ").Append(this.Id);
+                    builder.Append("\r\n");
+                    builder.Append("OperationalStatus : ").Append(this.OperationalStatus).Append(" (").Append((int)this.OperationalStatus).Append(")");
+                    builder.Append("\r\n");
+                    ErrorCode err = (errorCode);
+                    builder.Append("ErrorCode :  ").Append(err).Append(" (").Append((int)err).Append(")");
+                    builder.Append("\r\n");
+                    FunctionalStatus st = (functionalStatus);
+                    builder.Append("FunctionalStatus :  ").Append(st).Append(" (").Append((int)st).Append(")");
+                    builder.Append("\r\n");
+                    BillStorageStatus bs = (billStorageStatus);
+                    builder.Append("BillStorageStatus :  ").Append(bs).Append(" (").Append((int)bs).Append(")");
+                    builder.Append("\r\n");
+                    BillTransportStatus bt = (billTransportStatus);
+                    builder.Append("BillTransportStatus :  ").Append(bt).Append(" (").Append((int)bt).Append(")");
+                    builder.Append("\r\n");
+                    BillTransportSection bts = (billTransportSection);
+                    builder.Append("BillTransportSection :  ").Append(bts).Append(" (").Append((int)bts).Append(")");
+                    builder.Append("\r\n");
+                    CashTypeStatus c = (cashTypeStatus);
+                    builder.Append("CashTypeStatus : ").Append(c).Append(" (").Append((int)c).Append(") ");
+                    builder.Append("\r\n");
+                    builder.Append("\r\n");
+                    builder.Append("\r\n");
+                    builder.Append("Items  : \r\n-------------\r\n");
+                    // Items are numbered from 1, and each item's text follows its label directly.
+                    int count = 1;
+                    foreach (Ixrifen.Bnr.Module.Element.Status item in items)
+                    {
+                        builder.Append("Item No ").Append(count).Append(":");
+                        builder.Append(item.ToString());
+                        ++count;
+                    }
+                    return builder.ToString();
+
+                }
+            }
+        }
+    }
+}

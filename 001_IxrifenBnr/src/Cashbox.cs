@@ -1,0 +1,7 @@
+using Ixrifen.Bnr;
+using Ixrifen.Bnr.Module;
+
+
+namespace Ixrifen.Bnr
+{
+}

@@ -1,0 +1,11 @@
+namespace Ixrifen.Bnr.Module.BarcodeReader
+{
+    #region public class UseHistory
+    [System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
+    public class UseHistory : Module.UseHistory
+    {
+        public override string ToString() { return "No history for BarcodeReader module"; }
+    }
+    #endregion
+  
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Runtime.Serialization;
+using System.Security.Permissions;
+
+namespace Ixrifen.Bnr
+{
+    /// <summary>
+    /// Error raised by the API layer, for codes below 1000.
+    /// </summary>
+    [Serializable]
+    public class BnrApiException : BnrException,ISerializable
+    {
+        static string message = "BNR API error {0}.";
+        BnrApiErrorCode code;
+
+        public virtual BnrApiErrorCode Code
+        {
+            get
+            {
+                return code;
+            }
+        }
+
+        /// <summary>
+        /// The message shows the enum name, or the plain number when the value has no name.
+        /// </summary>
+        public BnrApiException(BnrApiErrorCode Code) : base(String.Format(message, Code))
+        {
+            this.code = Code;
+        }
+
+
+        public BnrApiException(SerializationInfo info, ValueType context) : base()
+        {
+
+        }
+
+        public BnrApiException(string msg, Exception inner) : base()
+        {
+
+        }
+
+        public BnrApiException(string msg) : base()
+        {
+        }
+
+        public BnrApiException() : base()
+        {
+        }
+
+        /// <summary>
+        /// Hides, not overrides, Object.ToString, so it runs only through a reference typed as
+        /// BnrApiException.
+        /// </summary>
+        public string ToString()
+        {
+            return string.Format("Api_{0}", Code);
+        }
+
+    }
+}

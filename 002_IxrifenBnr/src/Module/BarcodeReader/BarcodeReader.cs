@@ -1,0 +1,14 @@
+using System.ComponentModel;
+
+namespace Ixrifen.Bnr.Module.BarcodeReader
+{
+    /// <summary>
+    /// Always built with module id 0xe0700. The converter lets property grids expand its members.
+    /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class BarcodeReader : Module
+    {
+         // constructors
+        internal BarcodeReader() : base(0xe0700) { }
+    }
+}

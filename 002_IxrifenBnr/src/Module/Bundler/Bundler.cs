@@ -1,0 +1,16 @@
+using System.ComponentModel;
+using Ixrifen.Bnr.Module;
+
+namespace Ixrifen.Bnr.Module.Bundler
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class Bundler : Module
+    {
+        /// <summary>
+        /// Fixed device id for this module type.
+        /// </summary>
+        internal Bundler() : base(0xE0600u)
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.ComponentModel;
+using Ixrifen.Bnr.Module;
+
+namespace Ixrifen.Bnr.Module.Cashbox
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class Cashbox : Module
+    {
+        /// <summary>
+        /// Fixed module id. There is no use history, so UseHistory always returns null.
+        /// </summary>
+        internal Cashbox() : base(0xE0200u)
+        {
+        }
+        override public UseHistory UseHistory
+        {
+            get
+            {
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Ixrifen.Bnr.Module.Element.Sensor
+{
+	/// <summary>
+	/// This type declaration lists all the possible values provided by FUNCTIONAL_STATUS variable of Item DEVICETHD::S_SENSOR.\n
+	/// The DEVICETHD shared memory module must be included and started to use this type correctly.\n
+	/// Enumerated type declaration
+	/// </summary>
+	public enum FunctionalStatus
+	{
+		/// <summary>
+		/// This list matches RecognitionSensor.FunctionalStatus value for value, but it is a
+		/// separate type, so an explicit cast is needed between the two.
+		/// </summary>
+		Detect2 = 5,
+		Detect1 = 4,
+		PartiallyCovered = 3,
+		Covered = 2,
+		Uncovered = 1,
+		DFS_PARTIALLY_COVERED = 3,
+		DFS_COVERED = 2,
+		DFS_UNCOVERED = 1,
+		/// <summary>
+		/// Unknown
+		/// </summary>
+		DFS_UNKNOWN = 0,
+		Unknown = 0
+	}
+}

@@ -1,0 +1,16 @@
+using System.ComponentModel;
+using Ixrifen.Bnr.Module;
+
+namespace Ixrifen.Bnr.Module.MainModule
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class MainModule : Module
+    {
+        /// <summary>
+        /// The main module uses the fixed id 0xE0000.
+        /// </summary>
+        internal MainModule() : base(0xE0000u)
+        {
+        }
+    }
+}

@@ -1,0 +1,157 @@
+using System.ComponentModel;
+using System.Linq;
+using System.Text;
+
+namespace Ixrifen.Bnr.Module.MainModule
+{
+    /// <summary>
+    /// Wraps native main module use history
+    /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class UseHistory : Ixrifen.Bnr.Module.UseHistory
+    {
+
+
+
+        /// <summary>
+        /// Number of repairs (reset) for this module
+        /// </summary>
+        private ushort repairCount;
+
+
+        /// <summary>
+        /// Number of cycles made since new or last repair (reset) for the main transport
+        /// </summary>
+        private uint mainTransportCycleCount;
+
+        /// <summary>
+        /// Number of cycles made since new or last repair (reset) for the stacker
+        /// </summary>
+        private uint stackerCycleCount;
+
+
+
+        /// <summary>
+        /// Number of cycles made since new or last repair (reset) for the bundler
+        /// </summary>
+        private uint bundlerDivSystemCycleCount;
+
+        /// <summary>
+        /// Number of cycles made since new or last repair (reset) for the bill intake
+        /// </summary>
+        private uint billIntakeCycleCount;
+
+        /// <summary>
+        /// Number of cycles made since new or last repair (reset) for the positioner
+        /// </summary>
+        private uint positionerCycleCount;
+
+        /// <summary>
+        /// Number of cycles made since new or last repair (reset) for spine interface diverter
+        /// </summary>
+        private uint spineInterfaceDiverterCycleCount;
+
+        public ushort RepairCount
+        {
+            get
+            {
+                return repairCount;
+            }
+        }
+
+        /// <summary>
+        /// Each cycle counter tracks one sub-part separately. None of them are summed in this
+        /// class.
+        /// </summary>
+        public uint MainTransportCycleCount
+        {
+            get
+            {
+                return mainTransportCycleCount;
+            }
+        }
+
+        public uint StackerCycleCount
+        {
+            get
+            {
+                return stackerCycleCount;
+            }
+        }
+
+        public uint BundlerDivSystemCycleCount
+        {
+            get
+            {
+                return bundlerDivSystemCycleCount;
+            }
+        }
+
+        public uint BillIntakeCycleCount
+        {
+            get
+            {
+                return billIntakeCycleCount;
+            }
+        }
+
+        public uint PositionerCycleCount
+        {
+            get
+            {
+                return positionerCycleCount;
+            }
+        }
+
+        public uint SpineInterfaceDiverterCycleCount
+        {
+            get
+            {
+                return spineInterfaceDiverterCycleCount;
+            }
+        }
+
+        /// <summary>
+        /// Fields print in declaration order, each followed by its int cast in parentheses. A cycle
+        /// count of 4294967295 prints as "4294967295 (-1)" because the cast wraps. The repair count
+        /// never wraps, since a ushort always fits in an int.
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("MainModule Use History : \r\n-------------\r\n");
+
+            uint _spineInterfaceDiverterCycleCount;
+            uint _positionerCycleCount;
+            uint _billIntakeCycleCount;
+            uint _bundlerDivSystemCycleCount;
+            uint _stackerCycleCount;
+            uint _mainTransportCycleCount;
+            ushort _repairCount;
+            _repairCount = repairCount;
+            sb.Append("RepairCount :  ").Append(_repairCount).Append(" (").Append((int)_repairCount).Append(")");
+            sb.Append("\r\n");
+            _mainTransportCycleCount = mainTransportCycleCount;
+            sb.Append("MainTransportCycleCount :  ").Append(_mainTransportCycleCount).Append(" (").Append((int)_mainTransportCycleCount).Append(")");
+            sb.Append("\r\n");
+            _stackerCycleCount = stackerCycleCount;
+            sb.Append("StackerCycleCount :  ").Append(_stackerCycleCount).Append(" (").Append((int)_stackerCycleCount).Append(")");
+            sb.Append("\r\n");
+            _bundlerDivSystemCycleCount = bundlerDivSystemCycleCount;
+            sb.Append("BundlerDivSystemCycleCount :  ").Append(_bundlerDivSystemCycleCount).Append(" (").Append((int)_bundlerDivSystemCycleCount).Append(")");
+            sb.Append("\r\n");
+            _billIntakeCycleCount = billIntakeCycleCount;
+            sb.Append("BillIntakeCycleCount :  ").Append(_billIntakeCycleCount).Append(" (").Append((int)_billIntakeCycleCount).Append(")");
+            sb.Append("\r\n");
+            _positionerCycleCount = positionerCycleCount;
+            sb.Append("PositionerCycleCount :  ").Append(_positionerCycleCount).Append(" (").Append((int)_positionerCycleCount).Append(")");
+            sb.Append("\r\n");
+            _spineInterfaceDiverterCycleCount = spineInterfaceDiverterCycleCount;
+            sb.Append("SpineInterfaceDiverterCycleCount :  ").Append(_spineInterfaceDiverterCycleCount).Append(" (").Append((int)_spineInterfaceDiverterCycleCount).Append(")");
+            sb.Append("\r\n");
+            sb.Append("\r\n");
+
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+
+namespace Ixrifen.Bnr.Module
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public abstract partial class Module
+    {
+        /// <summary>
+        /// Device id of the module, passed to every native call.
+        /// </summary>
+        uint m_Id;
+        public abstract Status Status { get; }
+        public abstract UseHistory UseHistory { get; }
+
+        internal Module()
+        {
+            m_Id = 0;
+        }
+
+        internal Module(uint moduleID)
+        {
+            m_Id = moduleID;
+        }
+        
+        /// <summary>
+        /// Defaults to null; modules with cassette history override it.
+        /// </summary>
+        public virtual BillCassetteExchangeHistory BillCassetteExchangeHistory
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public uint Id
+        {
+            get
+            {
+                return m_Id;
+            }
+        }
+
+        public void MaintenanceDone()
+        {
+            int err = BnrNative.module_MaintenanceDone(m_Id);
+            // Only negative results are errors here; the magnitude picks the exception kind.
+            if (err < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-err);
+            }
+        }
+
+        /// <summary>
+        /// Returns the nonnegative native result. On error it throws before freeing the path
+        /// buffer.
+        /// </summary>
+        public unsafe uint UpdateFirmware(string pathFileName)
+        {
+            int result = 0;
+            sbyte* p_path;
+            IntPtr ptr = Marshal.StringToHGlobalAnsi(pathFileName);
+            p_path = (sbyte*)ptr.ToPointer();
+            result = BnrNative.module_UpdateFirmware(m_Id, p_path);
+            if (result < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-result);
+            }
+
+            Marshal.FreeHGlobal((IntPtr)(void*)p_path);
+
+            return (uint)result;
+        }
+
+        /// <summary>
+        /// The native result is cast to uint with no error check, so a negative code becomes a
+        /// large number such as 4294967295 for -1.
+        /// </summary>
+        public uint Park()
+        {
+            return (uint)BnrNative.module_Park(m_Id);
+        }
+
+        public void RevertToBoot()
+        {
+            int err = BnrNative.module_RevertToBoot(m_Id);
+            if (err < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-err);
+            }
+        }       
+
+        override public string ToString()
+        {
+            // Uses Identification, which is not shown in this class; it must be non-null.
+            return Identification.Description;
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System.ComponentModel;
+using System.Linq;
+using System.Text;
+
+namespace Ixrifen.Bnr.Module.Recycler
+{
+    /// <summary>
+    /// Wraps native recycler use history
+    /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class UseHistory : Ixrifen.Bnr.Module.UseHistory
+    {
+        /// <summary>
+        /// Number of repairs (reset) for this module
+        /// </summary>
+        private ushort repairCount;
+
+
+        /// <summary>
+        /// Number of cycles made since new or last repair (reset)
+        /// </summary>
+        private uint cycleCount;
+        
+
+        /// <summary>
+        /// Serial number of the main module connected in recycler previous to current one 
+        /// </summary>
+        private string lastMainModuleId;
+
+
+  
+
+        public ushort RepairCount
+        {
+            get
+            {
+                return repairCount;
+            }
+        }
+
+      
+
+        public uint CycleCount
+        {
+            get
+            {
+                return cycleCount;
+            }
+        }
+
+     
+
+        public string LastMainModuleId
+        {
+            get
+            {
+                return lastMainModuleId;
+            }
+        }
+
+        /// <summary>
+        /// Every field is printed once, with no numeric copy. A null LastMainModuleId appends
+        /// nothing, so the line ends empty. A blank line closes the block, as in the other history
+        /// types.
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("Recycler Use History : \r\n-------------\r\n");
+
+            ushort _repairCount;
+            string _lastMainModuleId;
+            uint _cycleCount;
+            _repairCount = repairCount;
+            sb.Append("RepairCount :  ").Append(_repairCount);
+            sb.Append("\r\n");
+            _cycleCount = cycleCount;
+            sb.Append("CycleCount :  ").Append(_cycleCount);
+            sb.Append("\r\n");
+            _lastMainModuleId = lastMainModuleId;
+            sb.Append("LastMainModuleId :  ").Append(_lastMainModuleId);
+            sb.Append("\r\n");
+            sb.Append("\r\n");
+
+            return sb.ToString();
+        }
+    }
+}

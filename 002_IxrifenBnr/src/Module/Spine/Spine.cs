@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using Ixrifen.Bnr.Module;
+
+namespace Ixrifen.Bnr.Module.Spine
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class Spine : Module
+    {
+        /// <summary>
+        /// The spine uses the fixed id 0xE0100.
+        /// </summary>
+        internal Spine() : base(0xE0100u)
+        {
+        }
+        
+    }
+}

@@ -1,0 +1,107 @@
+using System.ComponentModel;
+using System.Collections.Generic;
+using Ixrifen.Bnr.Module.Element.Diverter;
+using System.Linq;
+using System.Text;
+
+namespace Ixrifen.Bnr.Module.Spine
+{
+    /// <summary>
+    /// Spine use history, which also carries one use-history entry per diverter.
+    /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class UseHistory : Ixrifen.Bnr.Module.UseHistory
+    {
+
+
+
+        /// <summary>
+        /// Number of repairs (reset) for this module
+        /// </summary>
+        private ushort repairCount;
+
+
+        /// <summary>
+        /// Number of cycles made since new or last repair (reset)
+        /// </summary>
+        private uint cycleCount;  
+
+
+        /// <summary>
+        /// Serial number of the main module connected in spine previous to current one 
+        /// </summary>
+        private string lastMainModuleId;
+
+
+        /// <summary>
+        /// Diverters use history items
+        /// </summary>
+        private List<Ixrifen.Bnr.Module.Element.Diverter.UseHistory> diverterHistoryItems;
+
+
+        public ushort RepairCount
+        {
+            get
+            {
+                return repairCount;
+            }
+        }
+
+
+        public uint CycleCount
+        {
+            get
+            {
+                return cycleCount;
+            }
+        }
+
+
+        public string LastMainModuleId
+        {
+            get
+            {
+                return lastMainModuleId;
+            }
+        }
+
+
+        /// <summary>
+        /// Returns the stored list itself, not a copy, so changes a caller makes are visible
+        /// through this object.
+        /// </summary>
+        public List<Ixrifen.Bnr.Module.Element.Diverter.UseHistory> DiverterHistoryItems
+        {
+            get
+            {
+                return diverterHistoryItems;
+            }
+        }
+
+        /// <summary>
+        /// DiverterHistoryItems is left out of this text. Call ToString on each entry to see
+        /// diverter details.
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("Spine Use History : \r\n-------------\r\n");
+
+            uint _cycleCount;
+            string _lastMainModuleId;
+            ushort _repairCount;
+            _repairCount = repairCount;
+            sb.Append("RepairCount :  ").Append(_repairCount).Append(" (").Append((int)_repairCount).Append(")");
+            sb.Append("\r\n");
+            _cycleCount = cycleCount;
+            sb.Append("CycleCount :  ").Append(_cycleCount).Append(" (").Append((int)_cycleCount).Append(")");
+            sb.Append("\r\n");
+            _lastMainModuleId = lastMainModuleId;
+            sb.Append("LastMainModuleId :  ").Append(_lastMainModuleId);
+            sb.Append("\r\n");
+            sb.Append("\r\n");
+
+            return sb.ToString();
+        }
+    }
+}

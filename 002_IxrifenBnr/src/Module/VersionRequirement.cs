@@ -1,0 +1,37 @@
+using System;
+using System.ComponentModel;
+
+namespace Ixrifen.Bnr.Module
+{
+    /// <summary>
+    /// Minimum version a module or component type needs; types are raw integers.
+    /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class VersionRequirement
+    {
+        int moduleType;
+        public int ModuleType
+        {
+            get
+            {
+                return moduleType;
+            }
+        }
+        Version version;
+        public Version Version
+        {
+            get
+            {
+                return version;
+            }
+        }
+        int componentType;
+        public int ComponentType
+        {
+            get
+            {
+                return componentType;
+            }
+        }
+    }
+}
