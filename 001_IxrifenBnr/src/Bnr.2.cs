@@ -535,55 +535,6 @@ namespace Ixrifen.Bnr
             }
         }
 
-        /// <summary>
-        /// The native listener is created only once and kept in a static field of NativeMethods.
-        /// Later calls to Open or OpenWithSerialNr, from any instance, reuse it.
-        /// </summary>
-        public unsafe void Open()
-        {
-            if (NativeMethods.apiListener == null)
-            {
-                // The 48-byte block comes from native new before construction. If
-                // CreateApiListener throws, the block is deleted before the exception is rethrown.
-                BnrWin32ApiListener* ptr = (BnrWin32ApiListener*)NativeMethods.@new(48uL);
-                try
-                {
-                    NativeMethods.apiListener = ((ptr == null) ? null : NativeMethods.CreateApiListener(ptr));
-                }
-                catch
-                {
-                    NativeMethods.delete(ptr);
-                    throw;
-                }
-            }
-
-            // Each call registers new delegates for the three native callbacks, bound to this
-            // instance's handlers.
-            NativeMethods.OpenApiListener(NativeMethods.apiListener, new NativeOperationCompleteOccuredDelegate(OnNativeOperationComplete), new NativeStatusOccuredDelegate(OnNativeStatusOccured), new NativeIntermediateEventOccuredDelegate(OnNativeIntermediateOccured));
-        }
-
-        /// <summary>
-        /// This is the same as Open, except the device is selected by the serial number string.
-        /// </summary>
-        public unsafe void OpenWithSerialNr(string bnrSerialNr)
-        {
-            if (NativeMethods.apiListener == null)
-            {
-                BnrWin32ApiListener* ptr = (BnrWin32ApiListener*)NativeMethods.@new(48uL);
-                try
-                {
-                    NativeMethods.apiListener = ((ptr == null) ? null : NativeMethods.CreateApiListener(ptr));
-                }
-                catch
-                {
-                    NativeMethods.delete(ptr);
-                    throw;
-                }
-            }
-
-            NativeMethods.OpenApiListenerWithSerialNr(NativeMethods.apiListener, bnrSerialNr, new NativeOperationCompleteOccuredDelegate(OnNativeOperationComplete), new NativeStatusOccuredDelegate(OnNativeStatusOccured), new NativeIntermediateEventOccuredDelegate(OnNativeIntermediateOccured));
-        }
-
         public int Present()
         {
             int num = NativeMethods.bnr_Present();

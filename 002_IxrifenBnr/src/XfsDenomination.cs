@@ -86,28 +86,4 @@ namespace Ixrifen.Bnr
         }
     }
 
-    /// <summary>
-    /// Cash order pairing a denomination with its currency.
-    /// </summary>
-    public class XfsCashOrder
-    {
-        XfsDenomination denomination;
-        [Description("denomination info")]
-        public XfsDenomination Denomination
-        {
-            get
-            {
-                return denomination;
-            }
-        }      
-        XfsCurrency currency;
-        [Description("currency")]
-        public XfsCurrency Currency
-        {
-            get
-            {
-                return currency;
-            }
-        }
-    }
 }
