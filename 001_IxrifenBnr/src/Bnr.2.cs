@@ -181,13 +181,13 @@ namespace Ixrifen.Bnr
         }
 
         /// <summary>
-        /// The ANSI copy of the currency code is handed to native code reinterpreted as a
-        /// NativeCurrencyCode pointer.
+        /// The ANSI copy of the currency code is handed to native code reinterpreted as an
+        /// XfsSimpleCurrencyCode pointer.
         /// </summary>
         public unsafe int CashIn(string currencyCode)
         {
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(currencyCode);
-            NativeCurrencyCode* ptr = (NativeCurrencyCode*)(void*)intPtr;
+            XfsSimpleCurrencyCode* ptr = (XfsSimpleCurrencyCode*)(void*)intPtr;
             // The first native argument is always null in both CashIn overloads.
             int num = NativeMethods.bnr_CashIn(null, ptr);
             if (num < 0)

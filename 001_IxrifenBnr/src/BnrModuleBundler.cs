@@ -14,7 +14,7 @@ namespace Ixrifen.Bnr
             /// derives from Module.StatusOverview and not from Bundler.Status.
             /// </summary>
             [TypeConverter(typeof(ExpandableObjectConverter))]
-            public class StatusOverview : Module.StatusOverview
+            public class StatusOverview : Ixrifen.Bnr.Module.StatusOverview
             {
                 private ErrorCode errorCode;
                 private FunctionalStatus functionalStatus;
@@ -43,7 +43,7 @@ namespace Ixrifen.Bnr
             /// Full bundler status: the overview fields plus one element status per item.
             /// </summary>
             [TypeConverter(typeof(ExpandableObjectConverter))]
-            public class Status : Module.Status
+            public class Status : Ixrifen.Bnr.Module.Status
             {
                 private ErrorCode errorCode;
                 private FunctionalStatus functionalStatus;

@@ -12,7 +12,7 @@ namespace Ixrifen.Bnr
             /// operational status.
             /// </summary>
             [TypeConverter(typeof(ExpandableObjectConverter))]
-            public class StatusOverview : Module.StatusOverview
+            public class StatusOverview : Ixrifen.Bnr.Module.StatusOverview
             {
                 private ErrorCode errorCode;
                 private BillStorageStatus billStorageStatus;
@@ -31,7 +31,7 @@ namespace Ixrifen.Bnr
             /// Full cashbox status. Unlike the bundler and loader, it has no item list.
             /// </summary>
             [TypeConverter(typeof(ExpandableObjectConverter))]
-            public class Status : Module.Status
+            public class Status : Ixrifen.Bnr.Module.Status
             {
                 private ErrorCode errorCode;
                 private BillStorageStatus billStorageStatus;

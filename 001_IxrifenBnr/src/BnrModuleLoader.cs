@@ -13,7 +13,7 @@ namespace Ixrifen.Bnr
             /// status to the storage fields.
             /// </summary>
             [TypeConverter(typeof(ExpandableObjectConverter))]
-            public class StatusOverview : Module.StatusOverview
+            public class StatusOverview : Ixrifen.Bnr.Module.StatusOverview
             {
                 private ErrorCode errorCode;
                 private FunctionalStatus functionalStatus;
@@ -53,7 +53,7 @@ namespace Ixrifen.Bnr
             /// Full loader status, including element statuses for each item.
             /// </summary>
             [TypeConverter(typeof(ExpandableObjectConverter))]
-            public class Status : Module.Status
+            public class Status : Ixrifen.Bnr.Module.Status
             {
                 private ErrorCode errorCode;
                 private FunctionalStatus functionalStatus;

@@ -11,7 +11,7 @@ namespace Ixrifen.Bnr
             /// full Status type is defined here.
             /// </summary>
             [TypeConverter(typeof(ExpandableObjectConverter))]
-            public class StatusOverview : Module.StatusOverview
+            public class StatusOverview : Ixrifen.Bnr.Module.StatusOverview
             {
                 private ErrorCode errorCode;
                 private BillTransportStatus billTransportStatus;

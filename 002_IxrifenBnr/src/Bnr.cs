@@ -67,6 +67,34 @@ namespace Ixrifen.Bnr
         }
 
 
+        // The callbacks handed to the driver, referenced while the device is open.
+        NativeOperationCompleteOccuredDelegate operationCompleteOccured;
+        NativeStatusOccuredDelegate statusOccured;
+        NativeIntermediateEventOccuredDelegate intermediateEventOccured;
+
+        private unsafe void CreateNativeCallbacks()
+        {
+            operationCompleteOccured = new NativeOperationCompleteOccuredDelegate(this.OnNativeOperationComplete);
+            statusOccured = new NativeStatusOccuredDelegate(this.OnNativeStatusOccured);
+            intermediateEventOccured = new NativeIntermediateEventOccuredDelegate(this.OnNativeIntermediateOccured);
+        }
+
+        /// <summary>
+        /// Closes the device. The callbacks are released once the driver no longer holds them.
+        /// </summary>
+        public void Close()
+        {
+            int num;
+            num = NativeMethods.bnr_Close();
+            if (num < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-num);
+            }
+            operationCompleteOccured = null;
+            statusOccured = null;
+            intermediateEventOccured = null;
+        }
+
         private void CloseConnection()
         {
             // Close cash interface
@@ -75,17 +103,20 @@ namespace Ixrifen.Bnr
 
         public unsafe void Open()
         {
-            int flags = bnr.usb_GetFlags();
+            int flags = NativeMethods.usb_GetFlags();
             // USB flags are read before opening. The three callbacks are bound to this instance,
-            // so events pass through its virtual handlers.
-            bnr.bnr_Open(flags, new NativeOperationCompleteOccuredDelegate(this.OnNativeOperationComplete), new NativeStatusOccuredDelegate(this.OnNativeStatusOccured), new NativeIntermediateEventOccuredDelegate(this.OnNativeIntermediateOccured));
+            // so events pass through its virtual handlers. They are kept in fields, so the
+            // garbage collector does not free them while the driver holds them.
+            CreateNativeCallbacks();
+            NativeMethods.bnr_Open(flags, operationCompleteOccured, statusOccured, intermediateEventOccured);
         }
 
         public unsafe void OpenWithSerialNr(string bnrSerialNr)
         {
-            int flags = bnr.usb_GetFlags();
+            int flags = NativeMethods.usb_GetFlags();
             // Same as Open, but the serial number selects which device to open.
-            bnr.bnr_OpenWithSerialNr(flags, bnrSerialNr, new NativeOperationCompleteOccuredDelegate(this.OnNativeOperationComplete), new NativeStatusOccuredDelegate(this.OnNativeStatusOccured), new NativeIntermediateEventOccuredDelegate(this.OnNativeIntermediateOccured));
+            CreateNativeCallbacks();
+            NativeMethods.bnr_OpenWithSerialNr(flags, bnrSerialNr, operationCompleteOccured, statusOccured, intermediateEventOccured);
         }
 
 

@@ -300,6 +300,17 @@ namespace Ixrifen.Bnr.Report
 		protected uint time;
 		protected ushort stepCount;
 
+		protected BillTransportLogEntry()
+		{
+		}
+
+		internal unsafe BillTransportLogEntry(BillTransportLogEntryBaseClass* billTransportLogEntry)
+		{
+			this.logEntryType = (LogEntryType)billTransportLogEntry->logEntryType;
+			this.time = billTransportLogEntry->time;
+			this.stepCount = billTransportLogEntry->stepCount;
+		}
+
 		/// <summary>
 		/// Factory that picks the managed subclass from the log entry type and wraps the native
 		/// entry in it.
@@ -414,13 +425,13 @@ namespace Ixrifen.Bnr.Report
 		/// <summary>
 		/// module component
 		/// </summary>
-		private Component		component;
+		private Ixrifen.Bnr.Module.Component		component;
 		/// <summary>
 		/// module fw component. It is guaranteed that at least one component will be reported, even
 		/// if it is only "Firmware". Components will be reported in the order of
 		/// [Firmware,] Applications, Boot, PatchionA, PatchionB, Layout.
 		/// </summary>
-		private	List<Component>	components;
+		private	List<Ixrifen.Bnr.Module.Component>	components;
 
 		#region Public Properties
 		/// <summary>
@@ -452,7 +463,7 @@ namespace Ixrifen.Bnr.Report
 		/// Applications, Boot, PatchionA, PatchionB, Layout, so index 0 is the first present in
 		/// that order.
 		/// </summary>
-		public List<Component> Components
+		public List<Ixrifen.Bnr.Module.Component> Components
 		{
 			get { return components; }
 		}

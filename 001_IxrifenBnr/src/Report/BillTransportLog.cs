@@ -13,6 +13,14 @@ unsafe internal struct AntiFishingFlapLogEntry
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 40)]
 unsafe internal struct ApplicationLogEntry
 {
+    public BillTransportLogEntryBaseClass header;
+    public ushort reason;
+    public ushort lastResetReason;
+    public ushort param1;
+    public ushort param2;
+    public uint processedBillCntr;
+    public ushort threadId;
+    public uint runCount;
 }
 #endregion
 
@@ -55,6 +63,11 @@ unsafe internal struct BillDispenseHistory
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 20)]
 unsafe internal struct BillRoutingTable
 {
+    public int valid;
+    public int validUnfit;
+    public int suspect;
+    public int forgery;
+    public int unknown;
 }
 #endregion
 
@@ -86,10 +99,23 @@ unsafe internal struct BillTransportEventReportList
 }
 #endregion
 
+#region internal struct BillCassetteExchangeHistory
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 6)]
+unsafe internal struct BillCassetteExchangeHistory
+{
+    public ushort moduleRemovalCount;
+    public ushort moduleChangedCount;
+    public ushort levelChangeCount;
+}
+#endregion
+
 #region public struct BillTransportLogEntryBaseClass
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 20)]
 unsafe public struct BillTransportLogEntryBaseClass
 {
+    public ushort logEntryType;
+    public ushort stepCount;
+    public uint time;
 }
 #endregion
 
@@ -243,6 +269,11 @@ unsafe internal struct DefaultModuleFailureHistory
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 28)]
 unsafe internal struct DestinationLogEntry
 {
+    public BillTransportLogEntryBaseClass header;
+    public ushort initialSection;
+    public ushort initialPosition;
+    public ushort finalSection;
+    public ushort finalPosition;
 }
 #endregion
 
@@ -306,6 +337,10 @@ unsafe internal struct FullSystemStatus
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 18)]
 unsafe internal struct FullVersion
 {
+    public ushort major;
+    public ushort minor;
+    public ushort service;
+    public fixed sbyte build[12];
 }
 #endregion
 
@@ -365,6 +400,176 @@ unsafe internal struct IncidentStartSectionCounters
 }
 #endregion
 
+#region internal struct BillTransportLogEntry
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 20)]
+unsafe internal struct BillTransportLogEntry
+{
+    public ushort logEntryType;
+}
+#endregion
+
+#region public struct StepLogEntryBaseClass
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 20)]
+unsafe public struct StepLogEntryBaseClass
+{
+    public BillTransportLogEntryBaseClass header;
+}
+#endregion
+
+#region internal struct StepLogEntry
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 20)]
+unsafe internal struct StepLogEntry
+{
+    public StepLogEntryBaseClass header;
+}
+#endregion
+
+#region internal struct XfsSimpleCurrencyCode
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
+unsafe internal struct XfsSimpleCurrencyCode
+{
+    public fixed sbyte currencyCode[4];
+}
+#endregion
+
+#region internal struct XfsDenominationItem
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
+unsafe internal struct XfsDenominationItem
+{
+    public uint unit;
+    public uint count;
+}
+#endregion
+
+#region internal struct XfsDenomination
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 172)]
+unsafe internal struct XfsDenomination
+{
+    public int amount;
+    public int cashbox;
+    public uint size;
+    // XfsDenominationItem[20]
+    public fixed byte items[160];
+}
+#endregion
+
+#region internal struct XfsCashOrder
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 180)]
+unsafe internal struct XfsCashOrder
+{
+    // XfsDenomination
+    public int amount;
+    public int cashbox;
+    public uint size;
+    public fixed byte items[160];
+    // XfsCurrency
+    public fixed sbyte currencyCode[4];
+    public int exponent;
+}
+#endregion
+
+#region internal struct XfsPhysicalCashUnit
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 60)]
+unsafe internal struct XfsPhysicalCashUnit
+{
+    public fixed sbyte name[16];
+    public fixed sbyte unitId[8];
+    public int count;
+    public int thresholdFull;
+    public int thresholdHigh;
+    public int thresholdLow;
+    public int thresholdEmpty;
+    public int status;
+    public int thresholdStatus;
+    public int thresholdMode;
+    public int locked;
+}
+#endregion
+
+#region internal struct XfsLogicalCashUnit
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 88)]
+unsafe internal struct XfsLogicalCashUnit
+{
+    public int cashTypeValue;
+    public fixed sbyte cashTypeVariant[4];
+    public fixed sbyte cashTypeCurrencyCode[4];
+    public int number;
+    public int cuKind;
+    public int cuType;
+    public fixed sbyte unitId[8];
+    public int initialCount;
+    public int count;
+    public int status;
+    public fixed sbyte physicalName[16];
+    public int depositCount;
+    public int retractedCount;
+    public int emptiedCount;
+    public int forgeryCount;
+    public int disappearedCount;
+    public int dispenseCount;
+    public int rejectCount;
+}
+#endregion
+
+#region internal struct XfsCashUnit
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 1900)]
+unsafe internal struct XfsCashUnit
+{
+    public uint transportCount;
+    public uint logicalCashUnitsSize;
+    // XfsLogicalCashUnit[16]
+    public fixed byte logicalCashUnits[1408];
+    public uint physicalCashUnitsSize;
+    // XfsPhysicalCashUnit[8]
+    public fixed byte physicalCashUnits[480];
+}
+#endregion
+
+#region internal struct Capabilities
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 104)]
+unsafe internal struct Capabilities
+{
+    public int autoPresent;
+    public int cdType;
+    public int trustedUser;
+    public int maxInBills;
+    public int maxOutBills;
+    public int shutterCmd;
+    public int retract;
+    public int safeDoorCmd;
+    public int cashBox;
+    public int refill;
+    public int dispense;
+    public int deposit;
+    public int intermediateStacker;
+    public int billTakenSensor;
+    public int escrow;
+    public int escrowSize;
+    public int detector;
+    public int defaultRollbackPosition;
+    public int selfTestMode;
+    public int antiFishingLevel;
+    public int allowUsbFrontSwitch;
+    public int reportingMode;
+    public int reportUsbConsumption;
+    public int autoRetract;
+    public int rejectViaOutlet;
+    public int securedCommLevel;
+}
+#endregion
+
+#region internal enum RecognitionResult
+internal enum RecognitionResult
+{
+}
+#endregion
+
+#region internal enum PreventativeMaintenanceLevel
+internal enum PreventativeMaintenanceLevel
+{
+}
+#endregion
+
 namespace Ixrifen.Bnr.Report
 {
     #region public class ApplicationLogEntry
@@ -385,6 +590,17 @@ namespace Ixrifen.Bnr.Report
         public uint ProcessedBillCntr { get { return processedBillCntr; } }
         public ushort ThreadId { get { return threadId; } }
         public uint RunCount { get { return runCount; } }
+
+        internal unsafe ApplicationLogEntry(global::ApplicationLogEntry* applicationLogEntry) : base(&applicationLogEntry->header)
+        {
+            reason = (byte)applicationLogEntry->reason;
+            lastResetReason = (ResetReasonType)applicationLogEntry->lastResetReason;
+            param1 = applicationLogEntry->param1;
+            param2 = applicationLogEntry->param2;
+            processedBillCntr = applicationLogEntry->processedBillCntr;
+            threadId = applicationLogEntry->threadId;
+            runCount = applicationLogEntry->runCount;
+        }
     }
     #endregion
 
@@ -400,6 +616,14 @@ namespace Ixrifen.Bnr.Report
         public byte InitialPosition { get { return initialPosition; } }
         public ushort FinalSection { get { return finalSection; } }
         public byte FinalPosition { get { return finalPosition; } }
+
+        internal unsafe DestinationLogEntry(global::DestinationLogEntry* destinationLogEntry) : base(&destinationLogEntry->header)
+        {
+            initialSection = destinationLogEntry->initialSection;
+            initialPosition = (byte)destinationLogEntry->initialPosition;
+            finalSection = destinationLogEntry->finalSection;
+            finalPosition = (byte)destinationLogEntry->finalPosition;
+        }
     }
     #endregion
     #region public class StepLogEntry
@@ -407,6 +631,11 @@ namespace Ixrifen.Bnr.Report
     public class StepLogEntry : Ixrifen.Bnr.Report.BillTransportLogEntry
     {
         protected unsafe StepLogEntry(StepLogEntryBaseClass* stepLogEntry) : base((BillTransportLogEntryBaseClass*)stepLogEntry) { }
+        protected StepLogEntry() { }
+        internal static unsafe BillTransportLogEntry Create(global::StepLogEntry* stepLogEntry)
+        {
+            return new StepLogEntry((StepLogEntryBaseClass*)stepLogEntry);
+        }
     }
     #endregion
 

@@ -33,12 +33,15 @@ namespace Ixrifen.Bnr.Module
             }
         }
 
-        /// <summary>
-        /// The constructor body ignores historyW32, so all three counters keep their default of
-        /// zero.
-        /// </summary>
+        protected BillCassetteExchangeHistory()
+        {
+        }
+
         unsafe internal BillCassetteExchangeHistory(global::BillCassetteExchangeHistory* historyW32)
         {
+            moduleRemovalCount = historyW32->moduleRemovalCount;
+            moduleChangedCount = historyW32->moduleChangedCount;
+            levelChangeCount = historyW32->levelChangeCount;
         }
     }
 }

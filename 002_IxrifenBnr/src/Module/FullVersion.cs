@@ -40,5 +40,13 @@ namespace Ixrifen.Bnr.Module
                 return build;
             }
         }
+
+        internal unsafe FullVersion(global::FullVersion* version)
+        {
+            major = version->major;
+            minor = version->minor;
+            service = version->service;
+            build = new string(version->build);
+        }
     }
 }

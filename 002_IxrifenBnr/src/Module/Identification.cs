@@ -41,7 +41,7 @@ namespace Ixrifen.Bnr.Module
                 sbyte*  p_data;
                 IntPtr ptr = Marshal.StringToHGlobalAnsi(value);
                 p_data = (sbyte*)ptr.ToPointer();
-                BnrNative.module_SetIdentification(id, p_data);
+                NativeMethods.module_SetIdentification(id, p_data);
                 Marshal.FreeHGlobal((IntPtr)(void*)p_data);
             }
         }

@@ -64,7 +64,7 @@ namespace Ixrifen.Bnr.Module
             // the getter keeps the old value until the object is rebuilt.
             set
             {
-                int errorCode = BnrNative.module_SetMaintenanceInterval(id, value);
+                int errorCode = NativeMethods.module_SetMaintenanceInterval(id, value);
                 // Any nonzero result counts as failure here; the code is negated, so -1005 becomes
                 // 1005 and falls in the Xfs range.
                 if (errorCode != 0)

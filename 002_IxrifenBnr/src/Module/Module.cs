@@ -45,7 +45,7 @@ namespace Ixrifen.Bnr.Module
 
         public void MaintenanceDone()
         {
-            int err = BnrNative.module_MaintenanceDone(m_Id);
+            int err = NativeMethods.module_MaintenanceDone(m_Id);
             // Only negative results are errors here; the magnitude picks the exception kind.
             if (err < 0)
             {
@@ -63,7 +63,7 @@ namespace Ixrifen.Bnr.Module
             sbyte* p_path;
             IntPtr ptr = Marshal.StringToHGlobalAnsi(pathFileName);
             p_path = (sbyte*)ptr.ToPointer();
-            result = BnrNative.module_UpdateFirmware(m_Id, p_path);
+            result = NativeMethods.module_UpdateFirmware(m_Id, p_path);
             if (result < 0)
             {
                 throw BnrExceptionFactory.CreateException(-result);
@@ -80,12 +80,12 @@ namespace Ixrifen.Bnr.Module
         /// </summary>
         public uint Park()
         {
-            return (uint)BnrNative.module_Park(m_Id);
+            return (uint)NativeMethods.module_Park(m_Id);
         }
 
         public void RevertToBoot()
         {
-            int err = BnrNative.module_RevertToBoot(m_Id);
+            int err = NativeMethods.module_RevertToBoot(m_Id);
             if (err < 0)
             {
                 throw BnrExceptionFactory.CreateException(-err);

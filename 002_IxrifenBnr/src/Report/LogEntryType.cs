@@ -72,7 +72,36 @@ namespace Ixrifen.Bnr.Report
 		LET_CASHBOX_LOG_ENTRY = 3,
 		LET_BUNDLER_DIV_SYSTEM_LOG_ENTRY = 2,
 		LET_BUNDLER_LOG_ENTRY = 1,
-		LET_UNKNOWN = 0
+		LET_UNKNOWN = 0,
+		// Names of BillTransportLogEntry.Create: the step kinds in ascending order, the three
+		// application kinds and the destination kind.
+		StepLogEntryNoJam = 1,
+		StepLogEntryDoubleNoteNotSafe = 2,
+		StepLogEntryDoubleNoteSafe = 3,
+		StepLogEntryNoteTooLongStenciled = 4,
+		StepLogEntryNoteTooLongNotStenciled = 5,
+		StepLogEntryNoteTooCorrugated = 6,
+		StepLogEntryNoteTooCutStenciled = 7,
+		StepLogEntryNoteTooCutNotStenciled = 8,
+		StepLogEntryNoteTooClose = 9,
+		StepLogEntryNoteSkew = 10,
+		StepLogEntryThresholdTimeWarning = 11,
+		StepLogEntryBarcodeReadError = 12,
+		StepLogEntryDoubleNoteAtSensor1 = 13,
+		StepLogEntryDoubleNoteAtSensor2 = 14,
+		StepLogEntryDoubleNoteAtSensor3 = 15,
+		StepLogEntrySensor1Blocked = 16,
+		StepLogEntrySensor2Blocked = 17,
+		StepLogEntrySensor3Blocked = 18,
+		StepLogEntrySlipStartNotDone = 22,
+		StepLogEntryDoubleNoteAtSensor4 = 23,
+		StepLogEntrySensor4Blocked = 24,
+		StepLogEntryNoteTooShort = 26,
+		StepLogEntryTransportTimeout = 27,
+		ApplicationLogEntryModified = 19,
+		ApplicationLogEntryVerifyFailedShuttingDown = 20,
+		ApplicationLogEntryVerifyFailedAndDispenseCompleted = 21,
+		DestinationLogEntry = 25,
 	}
 
 }

@@ -1,0 +1,6 @@
+namespace Ixrifen.Bnr.Module.Element.AntiFishing
+{
+    public enum FunctionalStatus
+    {
+    }
+}
