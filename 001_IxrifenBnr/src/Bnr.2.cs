@@ -340,6 +340,72 @@ namespace Ixrifen.Bnr
             return Dispense(amount, currencyCode, ChangeAlgorithm.MixAlgorithm);
         }
 
+        /// <summary>
+        /// Denominates the given bill counts, each taken from its unit. At most 20 items fit in
+        /// the native denomination.
+        /// </summary>
+        public unsafe int Denominate(XfsDenominationItem[] items)
+        {
+            if (items.Length > 20)
+            {
+                throw new BnrApiException(BnrApiErrorCode.InvalidParameter);
+            }
+
+            global::XfsDenomination denomination = new global::XfsDenomination();
+            global::XfsDenominationItem* nativeItems = (global::XfsDenominationItem*)denomination.items;
+            for (int i = 0; i < items.Length; i++)
+            {
+                nativeItems[i].unit = (uint)items[i].Unit;
+                nativeItems[i].count = (uint)items[i].Count;
+            }
+            denomination.size = (uint)items.Length;
+            int num = NativeMethods.bnr_Denominate(&denomination, null, (int)ChangeAlgorithm.MixAlgorithm);
+            if (num < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-num);
+            }
+
+            return num;
+        }
+
+        /// <summary>
+        /// Denominates the amount with the given change algorithm. The ANSI copy of the currency
+        /// code is freed before the result is checked.
+        /// </summary>
+        public unsafe int Denominate(int amount, string currencyCode, ChangeAlgorithm alg)
+        {
+            global::XfsDenomination denomination = new global::XfsDenomination();
+            denomination.amount = amount;
+            IntPtr intPtr = Marshal.StringToHGlobalAnsi(currencyCode);
+            int num = NativeMethods.bnr_Denominate(&denomination, (XfsSimpleCurrencyCode*)(void*)intPtr, (int)alg);
+            Marshal.FreeHGlobal(intPtr);
+            if (num < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-num);
+            }
+
+            return num;
+        }
+
+        /// <summary>
+        /// Dispenses the amount with the given change algorithm. The ANSI copy of the currency
+        /// code is freed before the result is checked.
+        /// </summary>
+        public unsafe int Dispense(int amount, string currencyCode, ChangeAlgorithm alg)
+        {
+            global::XfsDenomination denomination = new global::XfsDenomination();
+            denomination.amount = amount;
+            IntPtr intPtr = Marshal.StringToHGlobalAnsi(currencyCode);
+            int num = NativeMethods.bnr_Dispense(&denomination, (XfsSimpleCurrencyCode*)(void*)intPtr, (int)alg);
+            Marshal.FreeHGlobal(intPtr);
+            if (num < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-num);
+            }
+
+            return num;
+        }
+
         public int Eject()
         {
             int num = NativeMethods.bnr_Eject();
@@ -873,6 +939,71 @@ namespace Ixrifen.Bnr
         public void SetBillRoutingTable(object routingTable)
         {
             DefaultBillRoutingTable = (BillRoutingTable)routingTable;
+        }
+
+        /// <summary>
+        /// This property is write-only: setting it sends the capabilities to the device. Any
+        /// nonzero native result raises an exception.
+        /// </summary>
+        public unsafe Capabilities Capabilities
+        {
+            set
+            {
+                global::Capabilities capabilities = new global::Capabilities();
+                capabilities.autoPresent = value.AutoPresent ? 1 : 0;
+                capabilities.cdType = (int)value.CdType;
+                capabilities.trustedUser = value.TrustedUser ? 1 : 0;
+                capabilities.maxInBills = value.MaxInBills;
+                capabilities.maxOutBills = value.MaxOutBills;
+                capabilities.shutterCmd = value.ShutterCmd ? 1 : 0;
+                capabilities.retract = value.Retract ? 1 : 0;
+                capabilities.safeDoorCmd = value.SafeDoorCmd ? 1 : 0;
+                capabilities.cashBox = value.CashBox ? 1 : 0;
+                capabilities.refill = value.Refill ? 1 : 0;
+                capabilities.dispense = value.Dispense ? 1 : 0;
+                capabilities.deposit = value.Deposit ? 1 : 0;
+                capabilities.intermediateStacker = value.IntermediateStacker ? 1 : 0;
+                capabilities.billTakenSensor = value.BillTakenSensor ? 1 : 0;
+                capabilities.escrow = value.Escrow ? 1 : 0;
+                capabilities.escrowSize = value.EscrowSize;
+                capabilities.detector = value.Detector ? 1 : 0;
+                capabilities.defaultRollbackPosition = (int)value.DefaultRollbackPosition;
+                capabilities.selfTestMode = (int)value.SelfTestMode;
+                capabilities.antiFishingLevel = (int)value.AntiFishingLevel;
+                capabilities.allowUsbFrontSwitch = value.AllowUsbFrontSwitch ? 1 : 0;
+                capabilities.reportingMode = (int)value.ReportingMode;
+                capabilities.reportUsbConsumption = value.ReportUsbConsumption ? 1 : 0;
+                capabilities.autoRetract = value.AutoRetract ? 1 : 0;
+                capabilities.rejectViaOutlet = value.RejectViaOutlet ? 1 : 0;
+                capabilities.securedCommLevel = (int)value.SecuredCommLevel;
+                int num = NativeMethods.bnr_SetCapabilities(&capabilities);
+                if (num != 0)
+                {
+                    throw BnrExceptionFactory.CreateException(-num);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This property is write-only: setting it sends the routing of each bill class to the
+        /// device. Any nonzero native result raises an exception.
+        /// </summary>
+        public unsafe BillRoutingTable DefaultBillRoutingTable
+        {
+            set
+            {
+                global::BillRoutingTable billRoutingTable = new global::BillRoutingTable();
+                billRoutingTable.valid = (int)value.valid;
+                billRoutingTable.validUnfit = (int)value.validUnfit;
+                billRoutingTable.suspect = (int)value.suspect;
+                billRoutingTable.forgery = (int)value.forgery;
+                billRoutingTable.unknown = (int)value.unknown;
+                int num = NativeMethods.bnr_SetDefaultBillRoutingTable(&billRoutingTable);
+                if (num != 0)
+                {
+                    throw BnrExceptionFactory.CreateException(-num);
+                }
+            }
         }
 
         /// <summary>

@@ -20,6 +20,15 @@ namespace Ixrifen.Bnr
         private XfsCurrency currency;
 
         /// <summary>
+        /// Copies the native cash order, which begins with the native denomination.
+        /// </summary>
+        internal unsafe XfsCashOrder(global::XfsCashOrder* cashOrder)
+        {
+            denomination = new XfsDenomination((global::XfsDenomination*)cashOrder);
+            currency = new XfsCurrency(cashOrder->currencyCode, cashOrder->exponent);
+        }
+
+        /// <summary>
         /// Gets denomination info
         /// </summary>
         /// <value>The denomination</value>

@@ -74,6 +74,15 @@ namespace Ixrifen.Bnr
                     get { return items; }
                 }
 
+                internal unsafe Status(ModuleStatusBaseClass* statusW32)
+                    : base(statusW32)
+                {
+                    this.errorCode = (ErrorCode)statusW32->errorCode;
+                    this.functionalStatus = (FunctionalStatus)statusW32->functionalStatus;
+                    this.billStorageStatus = (BillStorageStatus)statusW32->billStorageStatus;
+                    this.items = CreateItems(statusW32);
+                }
+
                 /// <summary>
                 /// Prints each enum as its name followed by its numeric value, for example
                 /// "ErrorCode :  X (3)", so values with no defined name still show as a number.

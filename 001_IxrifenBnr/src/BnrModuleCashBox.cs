@@ -46,6 +46,13 @@ namespace Ixrifen.Bnr
                     get { return this.billStorageStatus; }
                 }
 
+                internal unsafe Status(ModuleStatusBaseClass* statusW32)
+                    : base(statusW32)
+                {
+                    this.errorCode = (ErrorCode)statusW32->errorCode;
+                    this.billStorageStatus = (BillStorageStatus)statusW32->billStorageStatus;
+                }
+
                 /// <summary>
                 /// Uses the same "name (number)" layout as the other modules and ends with three
                 /// line breaks.

@@ -6,7 +6,7 @@ namespace Ixrifen.Bnr
     {
         /// <summary>
         /// Id and operational state shared by every module's status types. Both fields are
-        /// read-only and only set by code outside this class.
+        /// read-only and set from the native status overview.
         /// </summary>
         [TypeConverter(typeof(ExpandableObjectConverter))]
         public class StatusOverview
@@ -21,6 +21,16 @@ namespace Ixrifen.Bnr
             public OperationalStatus OperationalStatus
             {
                 get { return this.operationalStatus; }
+            }
+
+            protected StatusOverview()
+            {
+            }
+
+            internal unsafe StatusOverview(ModuleStatusOverviewBaseClass* overviewW32)
+            {
+                this.id = overviewW32->id;
+                this.operationalStatus = (OperationalStatus)overviewW32->operationalStatus;
             }
         }
 
@@ -38,6 +48,19 @@ namespace Ixrifen.Bnr
             internal unsafe Status(ModuleStatusBaseClass* statusW32)
                 : base((ModuleStatusOverviewBaseClass*)statusW32)
             {
+            }
+
+            /// <summary>
+            /// The element statuses the device reports in a module status.
+            /// </summary>
+            internal static unsafe System.Collections.Generic.List<Element.Status> CreateItems(ModuleStatusBaseClass* statusW32)
+            {
+                System.Collections.Generic.List<Element.Status> items = new System.Collections.Generic.List<Element.Status>();
+                for (int i = 0; i < statusW32->itemsSize; i++)
+                {
+                    items.Add(new Element.Status(&((ElementStatus*)statusW32->items)[i]));
+                }
+                return items;
             }
         }
     }

@@ -99,6 +99,18 @@ namespace Ixrifen.Bnr
                     get { return items; }
                 }
 
+                internal unsafe Status(ModuleStatusBaseClass* statusW32)
+                    : base(statusW32)
+                {
+                    this.errorCode = (ErrorCode)statusW32->errorCode;
+                    this.functionalStatus = (FunctionalStatus)statusW32->functionalStatus;
+                    this.billStorageStatus = (BillStorageStatus)statusW32->billStorageStatus;
+                    this.billTransportStatus = (BillTransportStatus)statusW32->billTransportStatus;
+                    this.billTransportSection = (BillTransportSection)statusW32->billTransportSection;
+                    this.cashTypeStatus = (CashTypeStatus)statusW32->cashTypeStatus;
+                    this.items = CreateItems(statusW32);
+                }
+
                 /// <summary>
                 /// The field order matches the properties. The CashTypeStatus line differs from the
                 /// others: it has one space after the colon and a trailing space after ")".

@@ -25,6 +25,15 @@ namespace Ixrifen.Bnr
                     get { return this.operationalStatus; }
                 }
 
+                protected Status()
+                {
+                }
+
+                internal unsafe Status(ElementStatus* statusW32)
+                {
+                    this.id = statusW32->id;
+                    this.operationalStatus = (OperationalStatus)statusW32->operationalStatus;
+                }
             }
         }
     }

@@ -124,7 +124,65 @@ namespace Ixrifen.Bnr
 
         #endregion
         #region Modules instance
+        /// <summary>
+        /// The modules the device holds, read from the driver's module list on each call.
+        /// </summary>
+        public unsafe Module.Module[] Modules
+        {
+            get
+            {
+                ModuleIdList moduleIdList;
+                int num = NativeMethods.bnr_GetModules(&moduleIdList);
+                if (num < 0)
+                {
+                    throw BnrExceptionFactory.CreateException(-num);
+                }
+                return createModuleArray(&moduleIdList);
+            }
+        }
 
+        /// <summary>
+        /// Makes one module per id: the fixed ids give their own module, 0xE0300-0xE03FF a
+        /// recycler and 0xE0400-0xE04FF a loader. An id of no known kind is left out.
+        /// </summary>
+        private unsafe Module.Module[] createModuleArray(ModuleIdList* moduleIdList)
+        {
+            List<Module.Module> modules = new List<Module.Module>();
+            uint* ids = (uint*)moduleIdList->moduleIds;
+            for (int i = 0; i < moduleIdList->size; i++)
+            {
+                uint id = ids[i];
+                switch (id)
+                {
+                    case 0xE0000u:
+                        modules.Add(new Module.MainModule.MainModule());
+                        break;
+                    case 0xE0100u:
+                        modules.Add(new Module.Spine.Spine());
+                        break;
+                    case 0xE0200u:
+                        modules.Add(new Module.Cashbox.Cashbox());
+                        break;
+                    case 0xE0600u:
+                        modules.Add(new Module.Bundler.Bundler());
+                        break;
+                    case 0xE0700u:
+                        modules.Add(new Module.BarcodeReader.BarcodeReader());
+                        break;
+                    default:
+                        if ((id & 0xFFFFFF00u) == 0xE0300u)
+                        {
+                            modules.Add(new Module.Recycler.Recycler(id));
+                        }
+                        else if ((id & 0xFFFFFF00u) == 0xE0400u)
+                        {
+                            modules.Add(new Module.Loader.Loader(id));
+                        }
+                        break;
+                }
+            }
+            return modules.ToArray();
+        }
         #endregion
 
 

@@ -147,6 +147,18 @@ namespace Ixrifen.Bnr
 
         #region modules
         [DllImport(Library)]
+        internal static extern int bnr_GetModules(ModuleIdList* moduleIdList);
+
+        [DllImport(Library)]
+        internal static extern int module_GetStatus(uint moduleId, ModuleStatusBaseClass* status);
+
+        [DllImport(Library)]
+        internal static extern int module_GetUseHistory(uint moduleId, ModuleUseHistory* useHistory);
+
+        [DllImport(Library)]
+        internal static extern int module_GetIdentification(uint moduleId, ModuleIdentification* identification);
+
+        [DllImport(Library)]
         internal static extern int module_MaintenanceDone(uint moduleId);
 
         [DllImport(Library)]

@@ -27,5 +27,11 @@ namespace Ixrifen.Bnr
             }
         }
 
+        internal unsafe XfsCurrency(sbyte* currencyCode, int exponent)
+        {
+            _currencyCode = new String(currencyCode);
+            _exponent = exponent;
+        }
+
     }
 }

@@ -84,6 +84,21 @@ namespace Ixrifen.Bnr
             _cashbox = 0;
             _items = null;
         }
+
+        /// <summary>
+        /// Copies the native denomination: its amount, cashbox share and one item per unit.
+        /// </summary>
+        internal unsafe XfsDenomination(global::XfsDenomination* denomination)
+        {
+            _amount = denomination->amount;
+            _cashbox = denomination->cashbox;
+            global::XfsDenominationItem* items = (global::XfsDenominationItem*)denomination->items;
+            _items = new XfsDenominationItem[denomination->size];
+            for (int i = 0; i < _items.Length; i++)
+            {
+                _items[i] = new XfsDenominationItem((int)items[i].count, (int)items[i].unit);
+            }
+        }
     }
 
 }

@@ -30,5 +30,11 @@ namespace Ixrifen.Bnr.Tests
 
         [DllImport(Library)]
         internal static extern int stub_GetBillRoutingTable(global::BillRoutingTable* billRoutingTable);
+
+        [DllImport(Library)]
+        internal static extern int stub_IsSessionOpen();
+
+        [DllImport(Library)]
+        internal static extern int stub_IsKeyInstalled();
     }
 }

@@ -563,8 +563,8 @@ namespace Ixrifen.Bnr.CashUnit
 		[Description("Cash unit status")]
 		public CashUnitStatus Status
 		{
-			// There is no setter, so the value stays NoValue unless it is assigned inside this
-			// class.
+			// There is no public setter: the value stays NoValue unless CashUnit fills it from
+			// the native cash unit.
 			get { return status; }
 		}
 
@@ -621,7 +621,7 @@ namespace Ixrifen.Bnr.CashUnit
 		private string unitId;
 		private int initialCount;
 		private int count;
-		private CashUnitStatus status;
+		internal CashUnitStatus status;
 		private string physicalName;
 		private ExtendedCounters extendedCounters;
 		/// <summary>
@@ -652,6 +652,69 @@ namespace Ixrifen.Bnr.CashUnit
 		internal unsafe CashUnit(XfsCashUnit* pCashUnit)
 		{
 			Initialize(pCashUnit);
+		}
+
+		/// <summary>
+		/// Reads the native cash unit: its transport count, then its logical and physical units.
+		/// </summary>
+		private unsafe void Initialize(XfsCashUnit* pCashUnit)
+		{
+			Initialize((int)pCashUnit->transportCount,
+				(int)pCashUnit->logicalCashUnitsSize, (XfsLogicalCashUnit*)pCashUnit->logicalCashUnits,
+				(int)pCashUnit->physicalCashUnitsSize, (XfsPhysicalCashUnit*)pCashUnit->physicalCashUnits);
+		}
+
+		/// <summary>
+		/// Fills the units from the native arrays. Each logical unit is linked to the physical
+		/// unit whose Name equals its PhysicalName.
+		/// </summary>
+		private unsafe void Initialize(int transportCount, int lcuSize, XfsLogicalCashUnit* lcuItems, int pcuSize, XfsPhysicalCashUnit* pcuItems)
+		{
+			this.transportCount = transportCount;
+			physicalCashUnits = new List<PhysicalCashUnit>();
+			for (int i = 0; i < pcuSize; i++) {
+				PhysicalCashUnit pcu = new PhysicalCashUnit();
+				pcu.Name = new String(pcuItems[i].name);
+				pcu.UnitId = new String(pcuItems[i].unitId);
+				pcu.Count = pcuItems[i].count;
+				pcu.Threshold.Full = pcuItems[i].thresholdFull;
+				pcu.Threshold.High = pcuItems[i].thresholdHigh;
+				pcu.Threshold.Low = pcuItems[i].thresholdLow;
+				pcu.Threshold.Empty = pcuItems[i].thresholdEmpty;
+				pcu.Status = (CashUnitStatus)pcuItems[i].status;
+				pcu.ThresholdStatus = (ThresholdStatus)pcuItems[i].thresholdStatus;
+				pcu.ThresholdMode = (ThresholdMode)pcuItems[i].thresholdMode;
+				pcu.Locked = pcuItems[i].locked != 0;
+				physicalCashUnits.Add(pcu);
+			}
+			logicalCashUnits = new List<LogicalCashUnit>();
+			for (int i = 0; i < lcuSize; i++) {
+				LogicalCashUnit lcu = new LogicalCashUnit();
+				lcu.CashType.Value = lcuItems[i].cashTypeValue;
+				lcu.CashType.Variant = new String(lcuItems[i].cashTypeVariant);
+				lcu.CashType.CurrencyCode = new String(lcuItems[i].cashTypeCurrencyCode);
+				lcu.Number = lcuItems[i].number;
+				lcu.CuKind = (CashUnitKind)lcuItems[i].cuKind;
+				lcu.CuType = (CashUnitType)lcuItems[i].cuType;
+				lcu.UnitId = new String(lcuItems[i].unitId);
+				lcu.InitialCount = lcuItems[i].initialCount;
+				lcu.Count = lcuItems[i].count;
+				lcu.status = (CashUnitStatus)lcuItems[i].status;
+				lcu.PhysicalName = new String(lcuItems[i].physicalName);
+				DepositCounters depositCounters = new DepositCounters();
+				depositCounters.depositCount = lcuItems[i].depositCount;
+				depositCounters.retractedCount = lcuItems[i].retractedCount;
+				depositCounters.emptiedCount = lcuItems[i].emptiedCount;
+				depositCounters.forgeryCount = lcuItems[i].forgeryCount;
+				depositCounters.disappearedCount = lcuItems[i].disappearedCount;
+				lcu.ExtendedCounters.DepositCounters = depositCounters;
+				DispenseCounters dispenseCounters = new DispenseCounters();
+				dispenseCounters.dispenseCount = lcuItems[i].dispenseCount;
+				dispenseCounters.rejectCount = lcuItems[i].rejectCount;
+				lcu.ExtendedCounters.DispenseCounters = dispenseCounters;
+				lcu.PhysicalCashUnit = physicalCashUnits.Find(pcu => pcu.Name == lcu.PhysicalName);
+				logicalCashUnits.Add(lcu);
+			}
 		}
 		#endregion
 

@@ -245,9 +245,19 @@ unsafe internal struct CommandResultLogEntry
 #endregion
 
 #region internal struct Component
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 350)]
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 80)]
 unsafe internal struct Component
 {
+    public int id;
+    // FullVersion
+    public ushort major;
+    public ushort minor;
+    public ushort service;
+    public fixed sbyte build[12];
+    public int status;
+    public uint requirementsSize;
+    // ModuleVersionRequirement[4]
+    public fixed byte requirements[48];
 }
 #endregion
 
@@ -309,6 +319,8 @@ unsafe internal struct DiverterUseHistory
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 unsafe internal struct ElementStatus
 {
+    public uint id;
+    public int operationalStatus;
 }
 #endregion
 
@@ -567,6 +579,89 @@ internal enum RecognitionResult
 #region internal enum PreventativeMaintenanceLevel
 internal enum PreventativeMaintenanceLevel
 {
+}
+#endregion
+
+#region internal struct ModuleIdList
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 68)]
+unsafe internal struct ModuleIdList
+{
+    public uint size;
+    // uint[16]
+    public fixed byte moduleIds[64];
+}
+#endregion
+
+#region internal struct ModuleStatusOverviewBaseClass
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
+unsafe internal struct ModuleStatusOverviewBaseClass
+{
+    public uint id;
+    public int operationalStatus;
+}
+#endregion
+
+#region internal struct ModuleStatusBaseClass
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 164)]
+unsafe internal struct ModuleStatusBaseClass
+{
+    // ModuleStatusOverviewBaseClass
+    public uint id;
+    public int operationalStatus;
+    public int errorCode;
+    public int functionalStatus;
+    public int billStorageStatus;
+    public int billTransportStatus;
+    public int billTransportSection;
+    public int cashTypeStatus;
+    public uint itemsSize;
+    // ElementStatus[16]
+    public fixed byte items[128];
+}
+#endregion
+
+#region internal struct ModuleUseHistory
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 84)]
+unsafe internal struct ModuleUseHistory
+{
+    public ushort repairCount;
+    public ushort moduleInsertionCount;
+    public uint cycleCount;
+    public uint mainTransportCycleCount;
+    public uint stackerCycleCount;
+    public uint bundlerDivSystemCycleCount;
+    public uint billIntakeCycleCount;
+    public uint positionerCycleCount;
+    public uint spineInterfaceDiverterCycleCount;
+    public fixed sbyte lastMainModuleId[16];
+    public uint diverterItemsSize;
+    // { uint id; uint cycleCount; }[4]
+    public fixed byte diverterItems[32];
+}
+#endregion
+
+#region internal struct ModuleVersionRequirement
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
+unsafe internal struct ModuleVersionRequirement
+{
+    public int moduleType;
+    public ushort major;
+    public ushort minor;
+    public int componentType;
+}
+#endregion
+
+#region internal struct ModuleIdentification
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 488)]
+unsafe internal struct ModuleIdentification
+{
+    public uint moduleId;
+    public fixed sbyte name[32];
+    public fixed sbyte description[64];
+    public fixed sbyte userData[64];
+    public uint componentsSize;
+    // Component[4]
+    public fixed byte components[320];
 }
 #endregion
 

@@ -48,5 +48,17 @@ namespace Ixrifen.Bnr.Module
                 return requirements;
             }
         }
+
+        internal unsafe Component(global::Component* componentW32)
+        {
+            id = componentW32->id;
+            version = new FullVersion((global::FullVersion*)&componentW32->major);
+            status = (ComponentStatus)componentW32->status;
+            requirements = new VersionRequirement[componentW32->requirementsSize];
+            for (int i = 0; i < requirements.Length; i++)
+            {
+                requirements[i] = new VersionRequirement(&((global::ModuleVersionRequirement*)componentW32->requirements)[i]);
+            }
+        }
     }
 }

@@ -53,5 +53,18 @@ namespace Ixrifen.Bnr.Module
                 return components;
             }
         }
+
+        internal unsafe Identification(ModuleIdentification* identificationW32)
+        {
+            id = identificationW32->moduleId;
+            name = new string(identificationW32->name);
+            description = new string(identificationW32->description);
+            userData = new string(identificationW32->userData);
+            components = new Component[identificationW32->componentsSize];
+            for (int i = 0; i < components.Length; i++)
+            {
+                components[i] = new Component(&((global::Component*)identificationW32->components)[i]);
+            }
+        }
     }
 }

@@ -43,6 +43,48 @@ namespace Ixrifen.Bnr.Module
             }
         }
 
+        public unsafe Identification Identification
+        {
+            get
+            {
+                ModuleIdentification identification;
+                int err = NativeMethods.module_GetIdentification(m_Id, &identification);
+                if (err < 0)
+                {
+                    throw BnrExceptionFactory.CreateException(-err);
+                }
+                return new Identification(&identification);
+            }
+        }
+
+        /// <summary>
+        /// Reads the module's status from the driver, for the Status of each module.
+        /// </summary>
+        internal unsafe ModuleStatusBaseClass GetNativeStatus()
+        {
+            ModuleStatusBaseClass status;
+            int err = NativeMethods.module_GetStatus(m_Id, &status);
+            if (err < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-err);
+            }
+            return status;
+        }
+
+        /// <summary>
+        /// Reads the module's use history from the driver, for the UseHistory of each module.
+        /// </summary>
+        internal unsafe ModuleUseHistory GetNativeUseHistory()
+        {
+            ModuleUseHistory useHistory;
+            int err = NativeMethods.module_GetUseHistory(m_Id, &useHistory);
+            if (err < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-err);
+            }
+            return useHistory;
+        }
+
         public void MaintenanceDone()
         {
             int err = NativeMethods.module_MaintenanceDone(m_Id);
@@ -94,7 +136,7 @@ namespace Ixrifen.Bnr.Module
 
         override public string ToString()
         {
-            // Uses Identification, which is not shown in this class; it must be non-null.
+            // Reads the identification from the driver on each call.
             return Identification.Description;
         }
     }

@@ -25,5 +25,11 @@ namespace Ixrifen.Bnr.Module
                 return minor;
             }
         }
+
+        internal Version(int major, int minor)
+        {
+            this.major = major;
+            this.minor = minor;
+        }
     }
 }

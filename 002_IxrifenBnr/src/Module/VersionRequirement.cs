@@ -33,5 +33,12 @@ namespace Ixrifen.Bnr.Module
                 return componentType;
             }
         }
+
+        internal unsafe VersionRequirement(global::ModuleVersionRequirement* requirementW32)
+        {
+            moduleType = requirementW32->moduleType;
+            version = new Version(requirementW32->major, requirementW32->minor);
+            componentType = requirementW32->componentType;
+        }
     }
 }

@@ -10,5 +10,25 @@ namespace Ixrifen.Bnr.Module.BarcodeReader
     {
          // constructors
         internal BarcodeReader() : base(0xe0700) { }
+
+        public override unsafe Ixrifen.Bnr.Module.Status Status
+        {
+            get
+            {
+                ModuleStatusBaseClass status = GetNativeStatus();
+                return new Status(&status);
+            }
+        }
+
+        /// <summary>
+        /// The barcode reader keeps no use history.
+        /// </summary>
+        public override Ixrifen.Bnr.Module.UseHistory UseHistory
+        {
+            get
+            {
+                return new UseHistory();
+            }
+        }
     }
 }

@@ -32,6 +32,12 @@ namespace Ixrifen.Bnr.Module.BarcodeReader
             }
         }
 
+        internal unsafe Status(ModuleStatusBaseClass* statusW32) : base(statusW32)
+        {
+            errorCode = (ErrorCode)statusW32->errorCode;
+            items = CreateItems(statusW32);
+        }
+
         /// <summary>
         /// Report with the shared header lines and numbered items; items must not be null.
         /// </summary>

@@ -12,5 +12,23 @@ namespace Ixrifen.Bnr.Module.Bundler
         internal Bundler() : base(0xE0600u)
         {
         }
+
+        public override unsafe Ixrifen.Bnr.Module.Status Status
+        {
+            get
+            {
+                ModuleStatusBaseClass status = GetNativeStatus();
+                return new Status(&status);
+            }
+        }
+
+        public override unsafe Ixrifen.Bnr.Module.UseHistory UseHistory
+        {
+            get
+            {
+                ModuleUseHistory useHistory = GetNativeUseHistory();
+                return new UseHistory(&useHistory);
+            }
+        }
     }
 }

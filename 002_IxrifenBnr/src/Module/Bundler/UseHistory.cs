@@ -26,6 +26,11 @@ namespace Ixrifen.Bnr.Module.Bundler
             }
         }
 
+        internal unsafe UseHistory(ModuleUseHistory* historyW32)
+        {
+            cycleCount = historyW32->cycleCount;
+        }
+
         public override string ToString()
         {
             StringBuilder sb = new StringBuilder();

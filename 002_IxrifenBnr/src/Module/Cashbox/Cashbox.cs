@@ -12,6 +12,16 @@ namespace Ixrifen.Bnr.Module.Cashbox
         internal Cashbox() : base(0xE0200u)
         {
         }
+
+        public override unsafe Ixrifen.Bnr.Module.Status Status
+        {
+            get
+            {
+                ModuleStatusBaseClass status = GetNativeStatus();
+                return new Status(&status);
+            }
+        }
+
         override public UseHistory UseHistory
         {
             get

@@ -11,5 +11,23 @@ namespace Ixrifen.Bnr.Module.Loader
     {
         // constructors
         internal Loader(uint id) : base(id) { }
+
+        public override unsafe Ixrifen.Bnr.Module.Status Status
+        {
+            get
+            {
+                ModuleStatusBaseClass status = GetNativeStatus();
+                return new Status(&status);
+            }
+        }
+
+        public override unsafe Ixrifen.Bnr.Module.UseHistory UseHistory
+        {
+            get
+            {
+                ModuleUseHistory useHistory = GetNativeUseHistory();
+                return new UseHistory(&useHistory);
+            }
+        }
     }
 }

@@ -76,6 +76,14 @@ namespace Ixrifen.Bnr.Module.Loader
             }
         }
 
+        internal unsafe UseHistory(ModuleUseHistory* historyW32)
+        {
+            repairCount = historyW32->repairCount;
+            cycleCount = historyW32->cycleCount;
+            lastMainModuleId = new string(historyW32->lastMainModuleId);
+            moduleInsertionCount = historyW32->moduleInsertionCount;
+        }
+
         /// <summary>
         /// Only RepairCount also prints its int cast in parentheses; the other fields print once. A
         /// null LastMainModuleId appends nothing, leaving "LastMainModuleId :  " with an empty

@@ -12,5 +12,23 @@ namespace Ixrifen.Bnr.Module.MainModule
         internal MainModule() : base(0xE0000u)
         {
         }
+
+        public override unsafe Ixrifen.Bnr.Module.Status Status
+        {
+            get
+            {
+                ModuleStatusBaseClass status = GetNativeStatus();
+                return new Status(&status);
+            }
+        }
+
+        public override unsafe Ixrifen.Bnr.Module.UseHistory UseHistory
+        {
+            get
+            {
+                ModuleUseHistory useHistory = GetNativeUseHistory();
+                return new UseHistory(&useHistory);
+            }
+        }
     }
 }

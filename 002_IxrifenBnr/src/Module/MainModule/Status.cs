@@ -9,7 +9,7 @@ namespace Ixrifen.Bnr.Module.MainModule
 {
     /// <summary>
     /// Read-only snapshot of the main module; every field is private with getter-only access, so
-    /// values come from outside this class and callers cannot change them.
+    /// values come from the native status and callers cannot change them.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class Status : Ixrifen.Bnr.Module.Status
@@ -53,6 +53,14 @@ namespace Ixrifen.Bnr.Module.MainModule
             {
                 return items;
             }
+        }
+
+        internal unsafe Status(ModuleStatusBaseClass* statusW32) : base(statusW32)
+        {
+            errorCode = (ErrorCode)statusW32->errorCode;
+            billTransportStatus = (BillTransportStatus)statusW32->billTransportStatus;
+            billTransportSection = (BillTransportSection)statusW32->billTransportSection;
+            items = CreateItems(statusW32);
         }
 
         /// <summary>

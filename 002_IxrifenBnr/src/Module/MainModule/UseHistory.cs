@@ -111,6 +111,17 @@ namespace Ixrifen.Bnr.Module.MainModule
             }
         }
 
+        internal unsafe UseHistory(ModuleUseHistory* historyW32)
+        {
+            repairCount = historyW32->repairCount;
+            mainTransportCycleCount = historyW32->mainTransportCycleCount;
+            stackerCycleCount = historyW32->stackerCycleCount;
+            bundlerDivSystemCycleCount = historyW32->bundlerDivSystemCycleCount;
+            billIntakeCycleCount = historyW32->billIntakeCycleCount;
+            positionerCycleCount = historyW32->positionerCycleCount;
+            spineInterfaceDiverterCycleCount = historyW32->spineInterfaceDiverterCycleCount;
+        }
+
         /// <summary>
         /// Fields print in declaration order, each followed by its int cast in parentheses. A cycle
         /// count of 4294967295 prints as "4294967295 (-1)" because the cast wraps. The repair count

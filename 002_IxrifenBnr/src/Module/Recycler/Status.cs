@@ -80,6 +80,17 @@ namespace Ixrifen.Bnr.Module.Recycler
             }
         }
 
+        internal unsafe Status(ModuleStatusBaseClass* statusW32) : base(statusW32)
+        {
+            errorCode = (ErrorCode)statusW32->errorCode;
+            functionalStatus = (FunctionalStatus)statusW32->functionalStatus;
+            billStorageStatus = (BillStorageStatus)statusW32->billStorageStatus;
+            billTransportStatus = (BillTransportStatus)statusW32->billTransportStatus;
+            billTransportSection = (BillTransportSection)statusW32->billTransportSection;
+            cashTypeStatus = (CashTypeStatus)statusW32->cashTypeStatus;
+            items = CreateItems(statusW32);
+        }
+
         /// <summary>
         /// Every enum line prints as name and number, for example "ErrorCode :  X (3)", so an
         /// unnamed value still shows its code.

@@ -58,6 +58,13 @@ namespace Ixrifen.Bnr.Module.Recycler
             }
         }
 
+        internal unsafe UseHistory(ModuleUseHistory* historyW32)
+        {
+            repairCount = historyW32->repairCount;
+            cycleCount = historyW32->cycleCount;
+            lastMainModuleId = new string(historyW32->lastMainModuleId);
+        }
+
         /// <summary>
         /// Every field is printed once, with no numeric copy. A null LastMainModuleId appends
         /// nothing, so the line ends empty. A blank line closes the block, as in the other history

@@ -12,6 +12,24 @@ namespace Ixrifen.Bnr.Module.Spine
         internal Spine() : base(0xE0100u)
         {
         }
+
+        public override unsafe Ixrifen.Bnr.Module.Status Status
+        {
+            get
+            {
+                ModuleStatusBaseClass status = GetNativeStatus();
+                return new Status(&status);
+            }
+        }
+
+        public override unsafe Ixrifen.Bnr.Module.UseHistory UseHistory
+        {
+            get
+            {
+                ModuleUseHistory useHistory = GetNativeUseHistory();
+                return new UseHistory(&useHistory);
+            }
+        }
         
     }
 }

@@ -49,6 +49,14 @@ namespace Ixrifen.Bnr.Module.Spine
             }
         }
 
+        internal unsafe Status(ModuleStatusBaseClass* statusW32) : base(statusW32)
+        {
+            errorCode = (ErrorCode)statusW32->errorCode;
+            billTransportStatus = (BillTransportStatus)statusW32->billTransportStatus;
+            billTransportSection = (BillTransportSection)statusW32->billTransportSection;
+            items = CreateItems(statusW32);
+        }
+
         /// <summary>
         /// Same layout as the main module report, headed "Spine Module".
         /// </summary>

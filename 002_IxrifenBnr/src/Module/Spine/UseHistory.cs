@@ -78,6 +78,20 @@ namespace Ixrifen.Bnr.Module.Spine
             }
         }
 
+        internal unsafe UseHistory(ModuleUseHistory* historyW32)
+        {
+            repairCount = historyW32->repairCount;
+            cycleCount = historyW32->cycleCount;
+            lastMainModuleId = new string(historyW32->lastMainModuleId);
+            diverterHistoryItems = new List<Ixrifen.Bnr.Module.Element.Diverter.UseHistory>();
+            // Each diverter record is two uints: its id, then its cycle count.
+            uint* diverters = (uint*)historyW32->diverterItems;
+            for (int i = 0; i < historyW32->diverterItemsSize; i++)
+            {
+                diverterHistoryItems.Add(new Ixrifen.Bnr.Module.Element.Diverter.UseHistory(diverters[2 * i], diverters[2 * i + 1]));
+            }
+        }
+
         /// <summary>
         /// DiverterHistoryItems is left out of this text. Call ToString on each entry to see
         /// diverter details.

@@ -45,6 +45,12 @@ namespace Ixrifen.Bnr.Module.Element.Diverter
             }
         }
 
+        internal UseHistory(uint id, uint cycleCount)
+        {
+            this.id = id;
+            this.cycleCount = cycleCount;
+        }
+
         /// <summary>
         /// Id is printed plain, while CycleCount also gets its int cast. Above 2147483647 that cast
         /// shows a negative number.
