@@ -52,7 +52,7 @@ namespace Ixrifen.Bnr
         /// Hides, not overrides, Object.ToString, so it runs only through a reference typed as
         /// BnrApiException.
         /// </summary>
-        public string ToString()
+        public new string ToString()
         {
             return string.Format("Api_{0}", Code);
         }

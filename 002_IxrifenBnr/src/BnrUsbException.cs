@@ -51,7 +51,7 @@ namespace Ixrifen.Bnr
         /// <summary>
         /// Not an override: a base-typed reference still gets the standard exception text.
         /// </summary>
-        public string ToString()
+        public new string ToString()
         {
             return string.Format("Usb_{0}", Code);
         }

@@ -48,7 +48,7 @@ namespace Ixrifen.Bnr
         /// <summary>
         /// Hides the base ToString; it is reached only through the derived type.
         /// </summary>
-        public string ToString()
+        public new string ToString()
         {
             return string.Format("Xfs_{0}", Code);
         }
