@@ -312,6 +312,7 @@ static void ensureInitialized(void)
     if (!g_initialized) {
         g_initialized = 1;
         initialState();
+        modules_Reset();
     }
 }
 

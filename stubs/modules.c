@@ -46,7 +46,6 @@ static const struct {
 
 static Module modules[MODULE_COUNT];
 static ModuleIdList moduleIdList;
-static int initialized;
 
 static void setVersion(Component *component, uint16_t major, uint16_t minor, uint16_t service, const char *build)
 {
@@ -58,7 +57,6 @@ static void setVersion(Component *component, uint16_t major, uint16_t minor, uin
 
 void modules_Reset(void)
 {
-    initialized = 1;
     memset(modules, 0, sizeof modules);
     memset(&moduleIdList, 0, sizeof moduleIdList);
     for (int i = 0; i < MODULE_COUNT; i++) {
@@ -114,16 +112,8 @@ void modules_Reset(void)
     }
 }
 
-/* A device that was never reset starts with the modules of a new one. */
-static void ensureModules(void)
-{
-    if (!initialized)
-        modules_Reset();
-}
-
 void modules_ReportList(void)
 {
-    ensureModules();
     if (stub_statusOccured != NULL)
         stub_statusOccured(3100, 0, 0, &moduleIdList);
 }
@@ -131,7 +121,6 @@ void modules_ReportList(void)
 /* The module with that id, or NULL. */
 static Module *findModule(uint32_t moduleId)
 {
-    ensureModules();
     for (int i = 0; i < MODULE_COUNT; i++)
         if (modules[i].status.id == moduleId)
             return &modules[i];
@@ -153,7 +142,6 @@ EXPORT int bnr_GetModules(ModuleIdList *list)
         return -BNR_USB_NOT_OPEN;
     if (list == NULL)
         return -BNR_API_INVALID_PARAMETER;
-    ensureModules();
     *list = moduleIdList;
     return 0;
 }
