@@ -45,6 +45,28 @@ namespace Ixrifen.Bnr.Tests
         }
 
         [Fact]
+        public void CloneCopiesEveryUnitAndLinksTheCopies()
+        {
+            bnr.Empty("RE3", false);
+            var original = Assert.IsType<CashUnit.CashUnit>(completions.Last().Data);
+            var re3 = original.LogicalCashUnits.Single(l => l.PhysicalName == "RE3");
+            re3.SecondaryCashTypes = new System.Collections.Generic.List<CashType> { new CashType { Value = 2000, CurrencyCode = "EUR" } };
+
+            var clone = (CashUnit.CashUnit)original.Clone();
+            var cloneRe3 = clone.LogicalCashUnits.Single(l => l.PhysicalName == "RE3");
+            Assert.Same(Unit(clone, "RE3"), cloneRe3.PhysicalCashUnit);
+            Assert.Same(Unit(original, "RE3"), re3.PhysicalCashUnit);
+            Assert.Equal(2000, Assert.Single(cloneRe3.SecondaryCashTypes).Value);
+
+            Unit(clone, "RE3").Count = 7;
+            cloneRe3.Count = 7;
+            cloneRe3.SecondaryCashTypes[0].Value = 5000;
+            Assert.Equal(0, Unit(original, "RE3").Count);
+            Assert.Equal(0, re3.Count);
+            Assert.Equal(2000, re3.SecondaryCashTypes[0].Value);
+        }
+
+        [Fact]
         public void EmptyToFloatKeepsTheLowThreshold()
         {
             bnr.Empty("LO1", true);

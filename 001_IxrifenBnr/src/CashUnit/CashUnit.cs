@@ -446,14 +446,14 @@ namespace Ixrifen.Bnr.CashUnit
 		#region ICloneable Members
 		/// <summary>
 		/// cashType and ExtendedCounters are cloned. The physicalCashUnit reference is copied
-		/// unchanged by MemberwiseClone. The secondary cash type list becomes a new, empty list.
+		/// unchanged by MemberwiseClone. Each secondary cash type is cloned into a new list.
 		/// </summary>
 		public virtual object Clone() {
 			LogicalCashUnit newLCU=(LogicalCashUnit)this.MemberwiseClone();
 			newLCU.cashType=(CashType)this.cashType.Clone();
 			// A null physicalName, unitId or cashType makes this throw NullReferenceException.
 			newLCU.physicalName = (string)this.physicalName.Clone();
-			newLCU.secondaryCashTypes = new List<CashType>();
+			newLCU.secondaryCashTypes = this.secondaryCashTypes.ConvertAll(ct => (CashType)ct.Clone());
 			newLCU.unitId = (string)this.unitId.Clone();
 			newLCU.extendedCounters = (ExtendedCounters)ExtendedCounters.Clone();
 			return newLCU;
@@ -727,14 +727,14 @@ namespace Ixrifen.Bnr.CashUnit
 			// shallow copy
 			CashUnit cu = (CashUnit)this.MemberwiseClone();
 
-			// copy of the list
-			cu.physicalCashUnits = new List<PhysicalCashUnit>(
-				this.physicalCashUnits
+			// copy of the list and of each unit
+			cu.physicalCashUnits = this.physicalCashUnits.ConvertAll(
+				pcu => (PhysicalCashUnit)pcu.Clone()
 			);
 
-			// copy of the list
-			cu.logicalCashUnits = new List<LogicalCashUnit>(
-				this.logicalCashUnits
+			// copy of the list and of each unit
+			cu.logicalCashUnits = this.logicalCashUnits.ConvertAll(
+				lcu => (LogicalCashUnit)lcu.Clone()
 			);
 
 			// For each logical unit the link is cleared first, then set to the physical unit whose
