@@ -182,7 +182,7 @@ namespace Ixrifen.Bnr
 
         /// <summary>
         /// The ANSI copy of the currency code is handed to native code reinterpreted as an
-        /// XfsSimpleCurrencyCode pointer.
+        /// XfsSimpleCurrencyCode pointer, and freed before the result is checked.
         /// </summary>
         public unsafe int CashIn(string currencyCode)
         {
@@ -190,6 +190,7 @@ namespace Ixrifen.Bnr
             XfsSimpleCurrencyCode* ptr = (XfsSimpleCurrencyCode*)(void*)intPtr;
             // The first native argument is always null in both CashIn overloads.
             int num = NativeMethods.bnr_CashIn(null, ptr);
+            Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
                 int num2 = -num;
