@@ -191,6 +191,7 @@ namespace Ixrifen.Bnr.Tests
             M.Module spine = bnr.Spine;
             bnr.Close();
             Assert.Throws<BnrUsbException>(() => spine.Status);
+            Assert.Throws<BnrUsbException>(() => spine.Park());
         }
     }
 }

@@ -96,8 +96,8 @@ namespace Ixrifen.Bnr.Module
         }
 
         /// <summary>
-        /// Returns the nonnegative native result. On error it throws before freeing the path
-        /// buffer.
+        /// Returns the nonnegative native result. The path buffer is freed before any error is
+        /// raised.
         /// </summary>
         public unsafe uint UpdateFirmware(string pathFileName)
         {
@@ -106,23 +106,26 @@ namespace Ixrifen.Bnr.Module
             IntPtr ptr = Marshal.StringToHGlobalAnsi(pathFileName);
             p_path = (sbyte*)ptr.ToPointer();
             result = NativeMethods.module_UpdateFirmware(m_Id, p_path);
+            Marshal.FreeHGlobal((IntPtr)(void*)p_path);
             if (result < 0)
             {
                 throw BnrExceptionFactory.CreateException(-result);
             }
 
-            Marshal.FreeHGlobal((IntPtr)(void*)p_path);
-
             return (uint)result;
         }
 
         /// <summary>
-        /// The native result is cast to uint with no error check, so a negative code becomes a
-        /// large number such as 4294967295 for -1.
+        /// Returns the nonnegative native result; a negative one is raised as an error.
         /// </summary>
         public uint Park()
         {
-            return (uint)NativeMethods.module_Park(m_Id);
+            int result = NativeMethods.module_Park(m_Id);
+            if (result < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-result);
+            }
+            return (uint)result;
         }
 
         public void RevertToBoot()
