@@ -30,17 +30,23 @@ namespace Ixrifen.Bnr
         }
 
 
-        public BnrApiException(SerializationInfo info, ValueType context) : base()
+        public BnrApiException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            this.code = (BnrApiErrorCode)info.GetInt32("code");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("code", (int)code);
+        }
+
+        public BnrApiException(string msg, Exception inner) : base(msg, inner)
         {
 
         }
 
-        public BnrApiException(string msg, Exception inner) : base()
-        {
-
-        }
-
-        public BnrApiException(string msg) : base()
+        public BnrApiException(string msg) : base(msg)
         {
         }
 

@@ -13,10 +13,10 @@ namespace Ixrifen.Bnr
         static string message = "BNR Error.";
 
         internal BnrException(SerializationInfo info,
-            ValueType context)
+            StreamingContext context) : base(info, context)
         {}
 
-        internal BnrException(string msg, System.Exception inner) : base(msg)
+        internal BnrException(string msg, System.Exception inner) : base(msg, inner)
         {}
 
         internal BnrException(string msg) : base(msg)

@@ -27,19 +27,25 @@ namespace Ixrifen.Bnr
         }
 
         public BnrUsbException(SerializationInfo info,
-            ValueType context) :
-            base()
+            StreamingContext context) :
+            base(info, context)
         {
+            this.code = (BnrUsbErrorCode)info.GetInt32("code");
+        }
 
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("code", (int)code);
         }
 
         public BnrUsbException(string msg, Exception inner) :
-            base()
+            base(msg, inner)
         {
 
         }
 
-        public BnrUsbException(string msg) : base()
+        public BnrUsbException(string msg) : base(msg)
         {
         }
 

@@ -27,17 +27,23 @@ namespace Ixrifen.Bnr
         }
 
         public BnrXfsException(SerializationInfo info,
-            ValueType context) : base()
+            StreamingContext context) : base(info, context)
+        {
+            this.code = (BnrXfsErrorCode)info.GetInt32("code");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("code", (int)code);
+        }
+
+        public BnrXfsException(string msg, Exception inner) : base(msg, inner)
         {
 
         }
 
-        public BnrXfsException(string msg, Exception inner) : base()
-        {
-
-        }
-
-        public BnrXfsException(string msg) : base()
+        public BnrXfsException(string msg) : base(msg)
         {
         }
 
