@@ -35,14 +35,19 @@ namespace Ixrifen.Bnr.Module
                 return userData;
             }
             // The string is copied to unmanaged ANSI memory for the native call and freed right
-            // after; the cached userData field is not updated and the native result is ignored.
+            // after; the cached userData field is updated once the device has taken it.
             set
             {
                 sbyte*  p_data;
                 IntPtr ptr = Marshal.StringToHGlobalAnsi(value);
                 p_data = (sbyte*)ptr.ToPointer();
-                NativeMethods.module_SetIdentification(id, p_data);
+                int err = NativeMethods.module_SetIdentification(id, p_data);
                 Marshal.FreeHGlobal((IntPtr)(void*)p_data);
+                if (err < 0)
+                {
+                    throw BnrExceptionFactory.CreateException(-err);
+                }
+                userData = value;
             }
         }
         Component[] components;

@@ -60,8 +60,7 @@ namespace Ixrifen.Bnr.Module
             {
                 return maintenanceInterval;
             }
-            // The setter only forwards to the native layer and leaves the cached field alone, so
-            // the getter keeps the old value until the object is rebuilt.
+            // The setter forwards to the native layer and, on success, updates the cached field.
             set
             {
                 int errorCode = NativeMethods.module_SetMaintenanceInterval(id, value);
@@ -71,6 +70,7 @@ namespace Ixrifen.Bnr.Module
                 {
                     throw BnrExceptionFactory.CreateException(-errorCode);
                 }
+                maintenanceInterval = value;
             }
         }
 
