@@ -37,10 +37,7 @@ namespace Ixrifen.Bnr
                     case 0x17ee:
                     {
                         XfsCashOrder cashOrder = new XfsCashOrder((global::XfsCashOrder*)data);
-                        if (Bnr.CashOccuredEvent != null)
-                        {
-                            Bnr.CashOccuredEvent(cashOrder);
-                        }
+                        raise_CashOccuredEvent(cashOrder);
                         dataObject = cashOrder;
                         break;
                     }
@@ -60,10 +57,7 @@ namespace Ixrifen.Bnr
             }
             // This event is raised for every completion, even when the data is null or unmapped.
             // The enum casts do not validate, so unknown codes arrive as plain numeric values.
-            if (Bnr.OperationCompletedEvent != null)
-            {
-                Bnr.OperationCompletedEvent(identificationId, (OperationId)operationId, (BnrXfsErrorCode)reason, (BnrXfsErrorCode)extendedResult, dataObject);
-            }
+            raise_OperationCompletedEvent(identificationId, (OperationId)operationId, (BnrXfsErrorCode)reason, (BnrXfsErrorCode)extendedResult, dataObject);
         }
 
 
@@ -108,7 +102,11 @@ namespace Ixrifen.Bnr
             // so events pass through its virtual handlers. They are kept in fields, so the
             // garbage collector does not free them while the driver holds them.
             CreateNativeCallbacks();
-            NativeMethods.bnr_Open(flags, operationCompleteOccured, statusOccured, intermediateEventOccured);
+            int num = NativeMethods.bnr_Open(flags, operationCompleteOccured, statusOccured, intermediateEventOccured);
+            if (num < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-num);
+            }
         }
 
         public unsafe void OpenWithSerialNr(string bnrSerialNr)
@@ -116,7 +114,11 @@ namespace Ixrifen.Bnr
             int flags = NativeMethods.usb_GetFlags();
             // Same as Open, but the serial number selects which device to open.
             CreateNativeCallbacks();
-            NativeMethods.bnr_OpenWithSerialNr(flags, bnrSerialNr, operationCompleteOccured, statusOccured, intermediateEventOccured);
+            int num = NativeMethods.bnr_OpenWithSerialNr(flags, bnrSerialNr, operationCompleteOccured, statusOccured, intermediateEventOccured);
+            if (num < 0)
+            {
+                throw BnrExceptionFactory.CreateException(-num);
+            }
         }
 
 

@@ -66,7 +66,7 @@ namespace Ixrifen.Bnr.Tests
         public void OpenWithSerialNrOpensOnlyThatDevice()
         {
             bnr.Close();
-            bnr.OpenWithSerialNr("OTHER-DEVICE");
+            Assert.Throws<BnrUsbException>(() => bnr.OpenWithSerialNr("OTHER-DEVICE"));
             Assert.Throws<BnrUsbException>(() => bnr.Reset());
 
             bnr.OpenWithSerialNr("BNR-STANDIN-1");
