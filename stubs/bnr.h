@@ -2,7 +2,7 @@
  * Stand-in for the bank-note recycler and its native driver library (libbnr.so).
  * It is not the real driver: it keeps a device's state in memory and answers through the
  * callbacks that bnr_Open received, so that Ixrifen.Bnr runs without the hardware.
- * The structures mirror the native structs of 001_IxrifenBnr/src/Report/BillTransportLog.cs.
+ * The structures mirror the native structs of src/Report/BillTransportLog.cs.
  */
 #ifndef BNR_STUB_H
 #define BNR_STUB_H

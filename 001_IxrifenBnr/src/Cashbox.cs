@@ -1,7 +1,0 @@
-using Ixrifen.Bnr;
-using Ixrifen.Bnr.Module;
-
-
-namespace Ixrifen.Bnr
-{
-}
