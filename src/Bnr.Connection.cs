@@ -24,7 +24,7 @@ namespace Ixrifen.Bnr
         internal virtual unsafe void OnNativeOperationComplete(int identificationId, int operationId, int reason, int extendedResult, void* data)
         {
             object dataObject = null;
-            if ((IntPtr)data != IntPtr.Zero)
+            if (data != null)
             {
                 switch (operationId)
                 {
@@ -78,8 +78,7 @@ namespace Ixrifen.Bnr
         /// </summary>
         public void Close()
         {
-            int num;
-            num = NativeMethods.bnr_Close();
+            int num = NativeMethods.bnr_Close();
             if (num < 0)
             {
                 throw BnrExceptionFactory.CreateException(-num);

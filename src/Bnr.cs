@@ -77,12 +77,12 @@ namespace Ixrifen.Bnr
         /// This is a linear search of Modules by numeric Id. It returns null when no module has
         /// that id, so the typed module properties below also return null rather than throwing.
         /// </summary>
-        private Module.Module getModule(int iTypeModule)
+        private Module.Module getModule(int moduleId)
         {
             Module.Module[] modules = Modules;
             for (int i = 0; i < modules.Length; i++)
             {
-                if ((int)modules[i].Id == iTypeModule)
+                if ((int)modules[i].Id == moduleId)
                 {
                     return modules[i];
                 }
@@ -103,9 +103,8 @@ namespace Ixrifen.Bnr
         public unsafe int AddDenomination(string pathFileName)
         {
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(pathFileName);
-            sbyte* ptr = (sbyte*)(void*)intPtr;
-            int num = NativeMethods.bnr_AddDenomination(ptr);
-            Marshal.FreeHGlobal((IntPtr)(void*)ptr);
+            int num = NativeMethods.bnr_AddDenomination((sbyte*)intPtr);
+            Marshal.FreeHGlobal(intPtr);
             // Native calls return a non-negative result on success and a negated error code on
             // failure. The magnitude picks the exception type: 10000 and above is USB, 1000 to
             // 9999 is XFS, and below 1000 is API. For example, -1234 becomes 1234 and throws
@@ -187,9 +186,8 @@ namespace Ixrifen.Bnr
         public unsafe int CashIn(string currencyCode)
         {
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(currencyCode);
-            XfsSimpleCurrencyCode* ptr = (XfsSimpleCurrencyCode*)(void*)intPtr;
             // The first native argument is always null in both CashIn overloads.
-            int num = NativeMethods.bnr_CashIn(null, ptr);
+            int num = NativeMethods.bnr_CashIn(null, (XfsSimpleCurrencyCode*)intPtr);
             Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
@@ -378,7 +376,7 @@ namespace Ixrifen.Bnr
             global::XfsDenomination denomination = new global::XfsDenomination();
             denomination.amount = amount;
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(currencyCode);
-            int num = NativeMethods.bnr_Denominate(&denomination, (XfsSimpleCurrencyCode*)(void*)intPtr, (int)alg);
+            int num = NativeMethods.bnr_Denominate(&denomination, (XfsSimpleCurrencyCode*)intPtr, (int)alg);
             Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
@@ -397,7 +395,7 @@ namespace Ixrifen.Bnr
             global::XfsDenomination denomination = new global::XfsDenomination();
             denomination.amount = amount;
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(currencyCode);
-            int num = NativeMethods.bnr_Dispense(&denomination, (XfsSimpleCurrencyCode*)(void*)intPtr, (int)alg);
+            int num = NativeMethods.bnr_Dispense(&denomination, (XfsSimpleCurrencyCode*)intPtr, (int)alg);
             Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
@@ -438,9 +436,8 @@ namespace Ixrifen.Bnr
         public unsafe int Empty(string pcuName, [MarshalAs(UnmanagedType.U1)] bool toFloat)
         {
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(pcuName);
-            sbyte* ptr = (sbyte*)(void*)intPtr;
-            int num = NativeMethods.bnr_Empty(ptr, toFloat ? 1 : 0);
-            Marshal.FreeHGlobal((IntPtr)(void*)ptr);
+            int num = NativeMethods.bnr_Empty((sbyte*)intPtr, toFloat ? 1 : 0);
+            Marshal.FreeHGlobal(intPtr);
             BnrException ex;
             if (num < 0)
             {
@@ -466,9 +463,8 @@ namespace Ixrifen.Bnr
         public unsafe void GenerateAuditReport(string pathFileName)
         {
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(pathFileName);
-            sbyte* ptr = (sbyte*)(void*)intPtr;
-            int num = NativeMethods.bnr_GenerateAuditReport(ptr);
-            Marshal.FreeHGlobal((IntPtr)(void*)ptr);
+            int num = NativeMethods.bnr_GenerateAuditReport((sbyte*)intPtr);
+            Marshal.FreeHGlobal(intPtr);
             BnrException ex;
             if (num < 0)
             {
@@ -496,9 +492,8 @@ namespace Ixrifen.Bnr
         public unsafe void SetLoaderCuContent(string pcuName, uint value)
         {
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(pcuName);
-            sbyte* ptr = (sbyte*)(void*)intPtr;
-            int num = NativeMethods.bnr_SetLoaderCuContent(ptr, value);
-            Marshal.FreeHGlobal((IntPtr)(void*)ptr);
+            int num = NativeMethods.bnr_SetLoaderCuContent((sbyte*)intPtr, value);
+            Marshal.FreeHGlobal(intPtr);
             BnrException ex;
             if (num != 0)
             {
@@ -530,30 +525,29 @@ namespace Ixrifen.Bnr
                 throw new BnrApiException(BnrApiErrorCode.InvalidParameter);
             }
 
-            int num = cipheredSignature.Length;
-            if (num <= 0)
+            int length = cipheredSignature.Length;
+            if (length <= 0)
             {
                 throw new BnrApiException(BnrApiErrorCode.InvalidParameter);
             }
 
             // The signature's byte count is passed to native code alongside the converted buffer.
-            int num2 = NativeMethods.bnr_ResetKey(managedByteArrayToUnmanagedCharArray(cipheredSignature), (uint)num);
-            if (num2 < 0)
+            int num = NativeMethods.bnr_ResetKey(managedByteArrayToUnmanagedCharArray(cipheredSignature), (uint)length);
+            if (num < 0)
             {
                 // Mapping of the negated code is left to BnrExceptionFactory here instead of the
                 // inline range checks.
-                throw BnrExceptionFactory.CreateException(-num2);
+                throw BnrExceptionFactory.CreateException(-num);
             }
 
-            return num2;
+            return num;
         }
 
         public unsafe int InstallKey(string pathToCert)
         {
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(pathToCert);
-            byte* ptr = (byte*)(void*)intPtr;
-            int num = NativeMethods.bnr_InstallKey(ptr);
-            Marshal.FreeHGlobal((IntPtr)(void*)ptr);
+            int num = NativeMethods.bnr_InstallKey((byte*)intPtr);
+            Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
                 int num2 = -num;
@@ -579,9 +573,8 @@ namespace Ixrifen.Bnr
         public unsafe void SaveHistoryReport(string reportInfo)
         {
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(reportInfo);
-            sbyte* ptr = (sbyte*)(void*)intPtr;
-            int num = NativeMethods.bnr_SaveHistoryReport(ptr);
-            Marshal.FreeHGlobal((IntPtr)(void*)ptr);
+            int num = NativeMethods.bnr_SaveHistoryReport((sbyte*)intPtr);
+            Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
                 int num2 = -num;
@@ -1018,20 +1011,20 @@ namespace Ixrifen.Bnr
                 throw new BnrApiException(BnrApiErrorCode.InvalidParameter);
             }
 
-            int num = cipheredSignature.Length;
-            if (num <= 0)
+            int length = cipheredSignature.Length;
+            if (length <= 0)
             {
                 throw new BnrApiException(BnrApiErrorCode.InvalidParameter);
             }
 
-            byte* value = managedByteArrayToUnmanagedCharArray(cipheredSignature);
-            int num2 = NativeMethods.bnr_StartSession((uint)durationInSec, value, (uint)num);
-            if (num2 < 0)
+            byte* signature = managedByteArrayToUnmanagedCharArray(cipheredSignature);
+            int num = NativeMethods.bnr_StartSession((uint)durationInSec, signature, (uint)length);
+            if (num < 0)
             {
-                throw BnrExceptionFactory.CreateException(-num2);
+                throw BnrExceptionFactory.CreateException(-num);
             }
 
-            return num2;
+            return num;
         }
 
         /// <summary>
@@ -1101,7 +1094,7 @@ namespace Ixrifen.Bnr
             set
             {
                 IntPtr intPtr = Marshal.StringToHGlobalAnsi(value);
-                int num = NativeMethods.bnr_SetSpecialConfiguration((sbyte*)(void*)intPtr);
+                int num = NativeMethods.bnr_SetSpecialConfiguration((sbyte*)intPtr);
                 Marshal.FreeHGlobal(intPtr);
                 BnrException ex;
                 if (num != 0)
@@ -1128,9 +1121,9 @@ namespace Ixrifen.Bnr
         /// Each typed module property looks up its module by a fixed id and returns null when no
         /// module with that id exists.
         /// </summary>
-        public Module.Bundler.Bundler Bundler => (Module.Bundler.Bundler)(object)getModule(919040);
+        public Module.Bundler.Bundler Bundler => (Module.Bundler.Bundler)getModule(0xE0600);
 
-        public Module.Cashbox.Cashbox Cashbox => (Module.Cashbox.Cashbox)(object)getModule(918016);
+        public Module.Cashbox.Cashbox Cashbox => (Module.Cashbox.Cashbox)getModule(0xE0200);
 
         /// <summary>
         /// This property is write-only. The value is converted to UTC and sent as whole seconds
@@ -1142,10 +1135,7 @@ namespace Ixrifen.Bnr
         {
             set
             {
-                DateTime dateTime = default(DateTime);
-                DateTime dateTime2 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                dateTime = dateTime2;
-                int num = NativeMethods.bnr_SetDateTime(Convert.ToInt64((value.ToUniversalTime() - dateTime).TotalSeconds));
+                int num = NativeMethods.bnr_SetDateTime(Convert.ToInt64((value.ToUniversalTime() - DateTime.UnixEpoch).TotalSeconds));
                 if (num != 0)
                 {
                     int num2 = -num;
@@ -1167,9 +1157,9 @@ namespace Ixrifen.Bnr
             }
         }
 
-        public Module.MainModule.MainModule MainModule => (Module.MainModule.MainModule)(object)getModule(917504);
+        public Module.MainModule.MainModule MainModule => (Module.MainModule.MainModule)getModule(0xE0000);
 
-        public Module.Spine.Spine Spine => (Module.Spine.Spine)(object)getModule(917760);
+        public Module.Spine.Spine Spine => (Module.Spine.Spine)getModule(0xE0100);
 
         /// <summary>
         /// Only the disposing path closes the device; when disposing is false, nothing is released
@@ -1194,7 +1184,7 @@ namespace Ixrifen.Bnr
             // not passed back to the native caller. Other exception types still propagate.
             try
             {
-                object obj = null;
+                object dataObject = null;
                 if (data != null)
                 {
                     switch (status)
@@ -1203,7 +1193,7 @@ namespace Ixrifen.Bnr
                         // array.
                         case 3100:
                             {
-                                obj = createModuleArray((ModuleIdList*)data);
+                                dataObject = createModuleArray((ModuleIdList*)data);
                                 break;
                             }
                         default:
@@ -1214,12 +1204,11 @@ namespace Ixrifen.Bnr
                                 {
                                     if (status <= 6155)
                                     {
-                                        Ixrifen.Bnr.CashUnit.CashUnit cashUnit = new Ixrifen.Bnr.CashUnit.CashUnit((XfsCashUnit*)data);
-                                        obj = cashUnit;
+                                        dataObject = new Ixrifen.Bnr.CashUnit.CashUnit((XfsCashUnit*)data);
                                     }
                                     else if (status == 6162)
                                     {
-                                        obj = (StatusChanged)(*(int*)data);
+                                        dataObject = (StatusChanged)(*(int*)data);
                                     }
                                 }
 
@@ -1232,19 +1221,19 @@ namespace Ixrifen.Bnr
                             {
                                 Ixrifen.Bnr.XfsCashOrder xfsCashOrder = new Ixrifen.Bnr.XfsCashOrder((global::XfsCashOrder*)data);
                                 raise_CashOccuredEvent(xfsCashOrder);
-                                obj = xfsCashOrder;
+                                dataObject = xfsCashOrder;
                                 break;
                             }
                         // Status 6167 carries an int, which is passed to handlers boxed.
                         case 6167:
                             {
-                                obj = *(int*)data;
+                                dataObject = *(int*)data;
                                 break;
                             }
                     }
                 }
 
-                raise_StatusOccuredEvent((StatusChanged)status, (BnrXfsErrorCode)result, (BnrXfsErrorCode)extendedResult, obj);
+                raise_StatusOccuredEvent((StatusChanged)status, (BnrXfsErrorCode)result, (BnrXfsErrorCode)extendedResult, dataObject);
             }
             catch (NullReferenceException)
             {
@@ -1257,32 +1246,32 @@ namespace Ixrifen.Bnr
         /// </summary>
         internal virtual unsafe void OnNativeIntermediateOccured(int identificationId, int operationId, int reason, void* data)
         {
-            object obj = null;
+            object dataObject = null;
             if (data != null)
             {
                 if (operationId != 6122)
                 {
-                    obj = null;
+                    dataObject = null;
                 }
                 else if (reason == 6209)
                 {
                     // Reason 6209 carries an int, 3001 an ANSI string, and 3000 a cash order that
                     // raises CashOccuredEvent first.
-                    obj = *(int*)data;
+                    dataObject = *(int*)data;
                 }
                 else if (reason == 3001)
                 {
-                    obj = Marshal.PtrToStringAnsi((IntPtr)data);
+                    dataObject = Marshal.PtrToStringAnsi((IntPtr)data);
                 }
                 else if (reason == 3000)
                 {
                     Ixrifen.Bnr.XfsCashOrder xfsCashOrder = new Ixrifen.Bnr.XfsCashOrder((global::XfsCashOrder*)data);
                     raise_CashOccuredEvent(xfsCashOrder);
-                    obj = xfsCashOrder;
+                    dataObject = xfsCashOrder;
                 }
                 else
                 {
-                    obj = null;
+                    dataObject = null;
                 }
             }
 
@@ -1290,7 +1279,7 @@ namespace Ixrifen.Bnr
             // conversion above is not caught.
             try
             {
-                raise_IntermediateOccuredEvent(identificationId, (OperationId)operationId, (IntermediateEvents)reason, obj);
+                raise_IntermediateOccuredEvent(identificationId, (OperationId)operationId, (IntermediateEvents)reason, dataObject);
             }
             catch (NullReferenceException)
             {

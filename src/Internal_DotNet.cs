@@ -25,9 +25,9 @@ namespace Ixrifen.Bnr
         /// </summary>
         internal static unsafe byte* managedByteArrayToUnmanagedCharArray(byte[] managedArray)
         {
-            IntPtr p = Marshal.AllocHGlobal(managedArray.Length);
-            Marshal.Copy(managedArray, 0, p, managedArray.Length);
-            return (byte*)p.ToPointer();
+            IntPtr copy = Marshal.AllocHGlobal(managedArray.Length);
+            Marshal.Copy(managedArray, 0, copy, managedArray.Length);
+            return (byte*)copy.ToPointer();
         }
     }
 }
