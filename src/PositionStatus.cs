@@ -44,11 +44,9 @@ namespace Ixrifen.Bnr
 
             s.Append("PS ");
             s.Append(" Position=");
-            DeviceContentStatus cs = contentStatus;
-            ShutterStatus ss = shutterStatus;
             s.Append(position);
-            s.Append("/Content=").Append(cs);
-            s.Append("/Shutter=").Append(ss);
+            s.Append("/Content=").Append(contentStatus);
+            s.Append("/Shutter=").Append(shutterStatus);
             return s.ToString();
         }
     }

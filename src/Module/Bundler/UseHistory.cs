@@ -36,11 +36,9 @@ namespace Ixrifen.Bnr.Module.Bundler
             StringBuilder sb = new StringBuilder();
             sb.Append("Bundler Use History : \r\n-------------\r\n");
 
-            uint _cycleCount;
-            _cycleCount = cycleCount;
             // The int cast repeats the count. Values above 2147483647 print negative there:
             // 4294967295 shows as -1.
-            sb.Append("CycleCount :  ").Append(_cycleCount).Append(" (").Append((int)_cycleCount).Append(")");
+            sb.Append("CycleCount :  ").Append(cycleCount).Append(" (").Append((int)cycleCount).Append(")");
             sb.Append("\r\n");
             sb.Append("\r\n");
 

@@ -65,11 +65,9 @@ namespace Ixrifen.Bnr
                     builder.Append("\r\n");
                     builder.Append("OperationalStatus : ").Append(this.OperationalStatus).Append(" (").Append((int)this.OperationalStatus).Append(")");
                     builder.Append("\r\n");
-                    ErrorCode err = (errorCode);
-                    builder.Append("ErrorCode :  ").Append(err).Append(" (").Append((int)err).Append(")");
+                    builder.Append("ErrorCode :  ").Append(errorCode).Append(" (").Append((int)errorCode).Append(")");
                     builder.Append("\r\n");
-                    BillStorageStatus bs = (billStorageStatus);
-                    builder.Append("BillStorageStatus :  ").Append(bs).Append(" (").Append((int)bs).Append(")");
+                    builder.Append("BillStorageStatus :  ").Append(billStorageStatus).Append(" (").Append((int)billStorageStatus).Append(")");
                     builder.Append("\r\n");
                     builder.Append("\r\n");
                     builder.Append("\r\n");

@@ -94,21 +94,13 @@ namespace Ixrifen.Bnr.Module.Loader
             StringBuilder sb = new StringBuilder();
             sb.Append("Loader Use History : \r\n-------------\r\n");
 
-            ushort _repairCount;
-            _repairCount = repairCount;
-            sb.Append("RepairCount :  ").Append(_repairCount).Append(" (").Append((int)_repairCount).Append(")");
+            sb.Append("RepairCount :  ").Append(repairCount).Append(" (").Append((int)repairCount).Append(")");
             sb.Append("\r\n");
-            uint _cycleCount;
-            _cycleCount = cycleCount;
-            sb.Append("CycleCount :  ").Append(_cycleCount);
+            sb.Append("CycleCount :  ").Append(cycleCount);
             sb.Append("\r\n");
-            string _lastMainModuleId;
-            _lastMainModuleId = lastMainModuleId;
-            sb.Append("LastMainModuleId :  ").Append(_lastMainModuleId);
+            sb.Append("LastMainModuleId :  ").Append(lastMainModuleId);
             sb.Append("\r\n");
-            ushort _moduleInsertionCount;
-            _moduleInsertionCount = moduleInsertionCount;
-            sb.Append("ModuleInsertionCount :  ").Append(_moduleInsertionCount);
+            sb.Append("ModuleInsertionCount :  ").Append(moduleInsertionCount);
             sb.Append("\r\n");
             sb.Append("\r\n");
 

@@ -75,17 +75,11 @@ namespace Ixrifen.Bnr.Module.Recycler
             StringBuilder sb = new StringBuilder();
             sb.Append("Recycler Use History : \r\n-------------\r\n");
 
-            ushort _repairCount;
-            string _lastMainModuleId;
-            uint _cycleCount;
-            _repairCount = repairCount;
-            sb.Append("RepairCount :  ").Append(_repairCount);
+            sb.Append("RepairCount :  ").Append(repairCount);
             sb.Append("\r\n");
-            _cycleCount = cycleCount;
-            sb.Append("CycleCount :  ").Append(_cycleCount);
+            sb.Append("CycleCount :  ").Append(cycleCount);
             sb.Append("\r\n");
-            _lastMainModuleId = lastMainModuleId;
-            sb.Append("LastMainModuleId :  ").Append(_lastMainModuleId);
+            sb.Append("LastMainModuleId :  ").Append(lastMainModuleId);
             sb.Append("\r\n");
             sb.Append("\r\n");
 

@@ -101,17 +101,11 @@ namespace Ixrifen.Bnr.Module.Spine
             StringBuilder sb = new StringBuilder();
             sb.Append("Spine Use History : \r\n-------------\r\n");
 
-            uint _cycleCount;
-            string _lastMainModuleId;
-            ushort _repairCount;
-            _repairCount = repairCount;
-            sb.Append("RepairCount :  ").Append(_repairCount).Append(" (").Append((int)_repairCount).Append(")");
+            sb.Append("RepairCount :  ").Append(repairCount).Append(" (").Append((int)repairCount).Append(")");
             sb.Append("\r\n");
-            _cycleCount = cycleCount;
-            sb.Append("CycleCount :  ").Append(_cycleCount).Append(" (").Append((int)_cycleCount).Append(")");
+            sb.Append("CycleCount :  ").Append(cycleCount).Append(" (").Append((int)cycleCount).Append(")");
             sb.Append("\r\n");
-            _lastMainModuleId = lastMainModuleId;
-            sb.Append("LastMainModuleId :  ").Append(_lastMainModuleId);
+            sb.Append("LastMainModuleId :  ").Append(lastMainModuleId);
             sb.Append("\r\n");
             sb.Append("\r\n");
 

@@ -60,13 +60,9 @@ namespace Ixrifen.Bnr.Module.Element.Diverter
             StringBuilder sb = new StringBuilder();
             sb.Append("Diverter Use History : \r\n-------------\r\n");
 
-            uint _cycleCount;
-            uint _id;
-            _id = id;
-            sb.Append("Id :  ").Append(_id);
+            sb.Append("Id :  ").Append(id);
             sb.Append("\r\n");
-            _cycleCount = cycleCount;
-            sb.Append("CycleCount :  ").Append(_cycleCount).Append(" (").Append((int)_cycleCount).Append(")");
+            sb.Append("CycleCount :  ").Append(cycleCount).Append(" (").Append((int)cycleCount).Append(")");
             sb.Append("\r\n");
             sb.Append("\r\n");
 

@@ -56,9 +56,7 @@ namespace Ixrifen.Bnr.Module.Element.SpineInterfaceDiverter
 
             sb.Append("FunctionalStatus :  ").Append(functionalStatus).Append(" (").Append((int)functionalStatus).Append(")");
             sb.Append("\r\n");
-            ErrorCode _errorCode;
-            _errorCode = errorCode;
-            sb.Append("ErrorCode :  ").Append(_errorCode).Append(" (").Append((int)_errorCode).Append(")");
+            sb.Append("ErrorCode :  ").Append(errorCode).Append(" (").Append((int)errorCode).Append(")");
             sb.Append("\r\n");
             sb.Append("\r\n");
 
