@@ -272,9 +272,8 @@ namespace Ixrifen.Bnr.CashUnit
 		/// </summary>
 		public PhysicalCashUnit()
 		{
-			String tmp="";
-			name=tmp;
-			unitId=tmp;
+			name="";
+			unitId="";
 			count=0;
 			// Each unit gets its own Threshold instance. Editing one unit's thresholds therefore
 			// never changes another's.
@@ -433,10 +432,9 @@ namespace Ixrifen.Bnr.CashUnit
 			initialCount = 0;
 			number = 0;
 			physicalCashUnit = null;
-			String tmp = "";
-			physicalName = tmp;
+			physicalName = "";
 			status=CashUnitStatus.NoValue;
-			unitId = tmp;
+			unitId = "";
 			// ExtendedCounters has no public setter, so this instance is the one callers read and
 			// update for the whole lifetime of the object.
 			extendedCounters = new ExtendedCounters();
@@ -640,7 +638,7 @@ namespace Ixrifen.Bnr.CashUnit
 	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public partial class CashUnit : ICloneable
 	{
-		#region Contructor
+		#region Constructor
 		/// Internal Constructor
 		internal unsafe CashUnit(uint transportCount, uint lcuSize, XfsLogicalCashUnit* lcuItems, uint pcuSize, XfsPhysicalCashUnit* pcuItems) {
 			// The unsigned counts are cast to int. Values above int.MaxValue would turn negative

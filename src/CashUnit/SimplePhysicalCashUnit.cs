@@ -18,9 +18,7 @@ namespace Ixrifen.Bnr.CashUnit
 		{
 			get
 			{
-				string result;
-				result = this.name;
-				return result;
+				return this.name;
 			}
 		}
 		public ushort Count

@@ -320,7 +320,7 @@ namespace Ixrifen.Bnr.Report
 			BillTransportLogEntry result;
 			// The first ushort of the native entry is read as the type tag, so every native log
 			// entry layout must begin with that 16-bit type field.
-			switch ((LogEntryType)(*(ushort *)billTransportLogEntry))
+			switch ((LogEntryType)billTransportLogEntry->logEntryType)
 			{
 			case LogEntryType.StepLogEntryNoJam:
 			case LogEntryType.StepLogEntryDoubleNoteNotSafe:
@@ -381,9 +381,7 @@ namespace Ixrifen.Bnr.Report
 		{
 			get
 			{
-				Ixrifen.Bnr.Report.Object result;
-				result = this.parentObject;
-				return result;
+				return this.parentObject;
 			}
 		}
 		public uint Time
@@ -825,9 +823,7 @@ namespace Ixrifen.Bnr
 		{
 			get
 			{
-				Ixrifen.Bnr.Module.FullVersion result;
-				result = this.version;
-				return result;
+				return this.version;
 			}
 		}
 		public bool IsUpToDate

@@ -38,11 +38,9 @@ namespace Ixrifen.Bnr.Module
             // after; the cached userData field is updated once the device has taken it.
             set
             {
-                sbyte*  p_data;
-                IntPtr ptr = Marshal.StringToHGlobalAnsi(value);
-                p_data = (sbyte*)ptr.ToPointer();
-                int err = NativeMethods.module_SetIdentification(id, p_data);
-                Marshal.FreeHGlobal((IntPtr)(void*)p_data);
+                IntPtr intPtr = Marshal.StringToHGlobalAnsi(value);
+                int err = NativeMethods.module_SetIdentification(id, (sbyte*)intPtr);
+                Marshal.FreeHGlobal(intPtr);
                 if (err < 0)
                 {
                     throw BnrExceptionFactory.CreateException(-err);

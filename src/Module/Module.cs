@@ -101,12 +101,9 @@ namespace Ixrifen.Bnr.Module
         /// </summary>
         public unsafe uint UpdateFirmware(string pathFileName)
         {
-            int result = 0;
-            sbyte* p_path;
-            IntPtr ptr = Marshal.StringToHGlobalAnsi(pathFileName);
-            p_path = (sbyte*)ptr.ToPointer();
-            result = NativeMethods.module_UpdateFirmware(m_Id, p_path);
-            Marshal.FreeHGlobal((IntPtr)(void*)p_path);
+            IntPtr intPtr = Marshal.StringToHGlobalAnsi(pathFileName);
+            int result = NativeMethods.module_UpdateFirmware(m_Id, (sbyte*)intPtr);
+            Marshal.FreeHGlobal(intPtr);
             if (result < 0)
             {
                 throw BnrExceptionFactory.CreateException(-result);

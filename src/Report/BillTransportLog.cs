@@ -725,11 +725,11 @@ namespace Ixrifen.Bnr.Report
     [System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
     public class StepLogEntry : Ixrifen.Bnr.Report.BillTransportLogEntry
     {
-        protected unsafe StepLogEntry(StepLogEntryBaseClass* stepLogEntry) : base((BillTransportLogEntryBaseClass*)stepLogEntry) { }
+        protected unsafe StepLogEntry(StepLogEntryBaseClass* stepLogEntry) : base(&stepLogEntry->header) { }
         protected StepLogEntry() { }
         internal static unsafe BillTransportLogEntry Create(global::StepLogEntry* stepLogEntry)
         {
-            return new StepLogEntry((StepLogEntryBaseClass*)stepLogEntry);
+            return new StepLogEntry(&stepLogEntry->header);
         }
     }
     #endregion

@@ -60,10 +60,10 @@ namespace Ixrifen.Bnr.Module.BarcodeReader
             str.Append("Items  : \r\n-------------\r\n");
             // Numbering starts at 1 for display.
             int i = 1;
-            foreach( Ixrifen.Bnr.Module.Element.Status b in items )
+            foreach( Ixrifen.Bnr.Module.Element.Status item in items )
             {
                 str.Append("Item No ").Append(i).Append(":");
-                str.Append(b.ToString());
+                str.Append(item.ToString());
                 i++;
             }
             return str.ToString();

@@ -131,10 +131,10 @@ namespace Ixrifen.Bnr.Module.Recycler
             // Counter starts at 1 so items are numbered from one, matching the other module
             // reports.
             int i = 1;
-            foreach( Ixrifen.Bnr.Module.Element.Status b in items )
+            foreach( Ixrifen.Bnr.Module.Element.Status item in items )
             {
                 str.Append("Item No ").Append(i).Append(":");
-                str.Append(b.ToString());
+                str.Append(item.ToString());
                 i++;
             }
             return str.ToString();
