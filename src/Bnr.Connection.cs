@@ -28,27 +28,27 @@ namespace Ixrifen.Bnr
             {
                 switch (operationId)
                 {
-                    case 0x17db:
-                    case 0x17dc:
-                    case 0x17ea:
-                    case 0x17eb:
-                    case 0x17ec:
-                    case 0x17ed:
-                    case 0x17ee:
+                    case 6107:
+                    case 6108:
+                    case 6122:
+                    case 6123:
+                    case 6124:
+                    case 6125:
+                    case 6126:
                     {
                         XfsCashOrder cashOrder = new XfsCashOrder((global::XfsCashOrder*)data);
                         raise_CashOccuredEvent(cashOrder);
                         dataObject = cashOrder;
                         break;
                     }
-                    case 0x17ef:
+                    case 6127:
                     {
                         // These two operations return a single cash unit, wrapped for the
                         // completion event only.
                         dataObject = new Ixrifen.Bnr.CashUnit.CashUnit((XfsCashUnit*)data);
                         break;
                     }
-                    case 0x17f0:
+                    case 6128:
                     {
                         dataObject = new Ixrifen.Bnr.CashUnit.CashUnit((XfsCashUnit*)data);
                         break;

@@ -111,19 +111,19 @@ namespace Ixrifen.Bnr
             // BnrXfsException.
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -138,19 +138,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_Cancel();
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -161,19 +161,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_CancelWaitingCashTaken();
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -191,19 +191,19 @@ namespace Ixrifen.Bnr
             Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -219,19 +219,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_CashIn(null, null);
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -244,19 +244,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_CashInEnd();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -269,19 +269,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_CashInRollback();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -294,19 +294,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_CashInStart();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -410,19 +410,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_Eject();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -441,18 +441,18 @@ namespace Ixrifen.Bnr
             BnrException ex;
             if (num < 0)
             {
-                int num2 = -num;
-                if (num2 >= 10000)
+                int code = -num;
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -468,18 +468,18 @@ namespace Ixrifen.Bnr
             BnrException ex;
             if (num < 0)
             {
-                int num2 = -num;
-                if (num2 >= 10000)
+                int code = -num;
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -497,18 +497,18 @@ namespace Ixrifen.Bnr
             BnrException ex;
             if (num != 0)
             {
-                int num2 = -num;
-                if (num2 >= 10000)
+                int code = -num;
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -550,19 +550,19 @@ namespace Ixrifen.Bnr
             Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -577,19 +577,19 @@ namespace Ixrifen.Bnr
             Marshal.FreeHGlobal(intPtr);
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -600,19 +600,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_Present();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -625,19 +625,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_Park();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -654,19 +654,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_PreventativeMaintenanceCompleted((global::PreventativeMaintenanceLevel)pmLevel);
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -677,19 +677,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_Reboot();
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -700,19 +700,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_Retract();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -725,19 +725,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_Reject();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -750,19 +750,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_Reset();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -778,19 +778,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.usb_ResetDevice();
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -801,19 +801,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_ResetCashboxCuContent(resetDepositCounters ? 1 : 0);
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -824,19 +824,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.usb_KillAndReload();
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -850,19 +850,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.usb_ResetEndpoint(endPoint);
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -876,19 +876,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.usb_SetDeviceChangeListener(listener);
             if (num != 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -899,19 +899,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_SelfTest();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -1035,19 +1035,19 @@ namespace Ixrifen.Bnr
             int num = NativeMethods.bnr_StopSession();
             if (num < 0)
             {
-                int num2 = -num;
+                int code = -num;
                 BnrException ex;
-                if (num2 >= 10000)
+                if (code >= 10000)
                 {
-                    ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                    ex = new BnrUsbException((BnrUsbErrorCode)code);
                 }
-                else if (num2 >= 1000)
+                else if (code >= 1000)
                 {
-                    ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                    ex = new BnrXfsException((BnrXfsErrorCode)code);
                 }
                 else
                 {
-                    ex = new BnrApiException((BnrApiErrorCode)num2);
+                    ex = new BnrApiException((BnrApiErrorCode)code);
                 }
                 throw ex;
             }
@@ -1066,19 +1066,19 @@ namespace Ixrifen.Bnr
                 int num = NativeMethods.bnr_SetRecognitionResult((global::RecognitionResult)value);
                 if (num != 0)
                 {
-                    int num2 = -num;
+                    int code = -num;
                     BnrException ex;
-                    if (num2 >= 10000)
+                    if (code >= 10000)
                     {
-                        ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                        ex = new BnrUsbException((BnrUsbErrorCode)code);
                     }
-                    else if (num2 >= 1000)
+                    else if (code >= 1000)
                     {
-                        ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                        ex = new BnrXfsException((BnrXfsErrorCode)code);
                     }
                     else
                     {
-                        ex = new BnrApiException((BnrApiErrorCode)num2);
+                        ex = new BnrApiException((BnrApiErrorCode)code);
                     }
                     throw ex;
                 }
@@ -1099,18 +1099,18 @@ namespace Ixrifen.Bnr
                 BnrException ex;
                 if (num != 0)
                 {
-                    int num2 = -num;
-                    if (num2 >= 10000)
+                    int code = -num;
+                    if (code >= 10000)
                     {
-                        ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                        ex = new BnrUsbException((BnrUsbErrorCode)code);
                     }
-                    else if (num2 >= 1000)
+                    else if (code >= 1000)
                     {
-                        ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                        ex = new BnrXfsException((BnrXfsErrorCode)code);
                     }
                     else
                     {
-                        ex = new BnrApiException((BnrApiErrorCode)num2);
+                        ex = new BnrApiException((BnrApiErrorCode)code);
                     }
                     throw ex;
                 }
@@ -1138,19 +1138,19 @@ namespace Ixrifen.Bnr
                 int num = NativeMethods.bnr_SetDateTime(Convert.ToInt64((value.ToUniversalTime() - DateTime.UnixEpoch).TotalSeconds));
                 if (num != 0)
                 {
-                    int num2 = -num;
+                    int code = -num;
                     BnrException ex;
-                    if (num2 >= 10000)
+                    if (code >= 10000)
                     {
-                        ex = new BnrUsbException((BnrUsbErrorCode)num2);
+                        ex = new BnrUsbException((BnrUsbErrorCode)code);
                     }
-                    else if (num2 >= 1000)
+                    else if (code >= 1000)
                     {
-                        ex = new BnrXfsException((BnrXfsErrorCode)num2);
+                        ex = new BnrXfsException((BnrXfsErrorCode)code);
                     }
                     else
                     {
-                        ex = new BnrApiException((BnrApiErrorCode)num2);
+                        ex = new BnrApiException((BnrApiErrorCode)code);
                     }
                     throw ex;
                 }
