@@ -7,8 +7,7 @@ namespace Ixrifen.Bnr
         namespace MainModule
         {
             /// <summary>
-            /// Main module summary status: error code, transport status and transport section. No
-            /// full Status type is defined here.
+            /// Main module summary status: error code, transport status and transport section.
             /// </summary>
             [TypeConverter(typeof(ExpandableObjectConverter))]
             public class StatusOverview : Ixrifen.Bnr.Module.StatusOverview
